@@ -185,7 +185,7 @@ namespace Departamentos
                         SB.Append("BIT ");
                         if (Campos[Registro, 3] == "NO") SB.Append(" NOT NULL");
                     }
-                    else SB.Append(" INTEGER ");
+                    else SB.Append(" BIT ");
                     break;
                 case "FOTO":
                     if (SqlServer)
@@ -368,7 +368,9 @@ namespace Departamentos
             {nameof(Tablas.Vendedor),"Rut","Nombres"},
             {nameof(Tablas.Bancos),"BcCodigo","BcNombre"},
             {nameof(Tablas.CondPago),"CpCodigo","CpNombre"},
-            {nameof(Tablas.HorarioTabla),"HCodigo","HDescripcion"}};
+            {nameof(Tablas.HorarioTabla),"HCodigo","HDescripcion"},
+            {nameof(Tablas.FechaPago),"FecPagoCodigo","FecPagoNombre"},
+            {nameof(Tablas.CentroCosto),"CcCodigo","CcNombre"}};
             var Cpvir = new string[Tablas_.GetLength(0) + TbVir_.Length, 3];
             for (int C = 0; C < TbVir_.Length; C++)
             {
@@ -433,7 +435,8 @@ namespace Departamentos
             new string[] {TbVir.EstadoTareas.ToString(),"Pendiente","En proceso","Terminado"},
             new string[] {TbVir.SiiHacer.ToString(),"Traspasar a Libro","Comparar con Libro"},
             new string[] {TbVir.SiiArchDesde.ToString(),"Historial Dte","Creación Libro"},
-            new string[] {TbVir.SiiTipoArch.ToString(),"Xml","Excel"}
+            new string[] {TbVir.SiiTipoArch.ToString(),"Xml","Excel"},
+            new string[] {TbVir.Modulos.ToString(),"Compras","Ventas","Honorarios","Sueldos","Contabilidad","Activo Fijo","Fut,Rap,Rai","14 Ter"}
         };
             for (int C = 0; C < Datos.Length; C++)
             {

@@ -101,6 +101,7 @@ namespace Departamentos
                 catch (Exception Ex)
                 {
                     Graba = false;
+                    ClassParametros.Mensaje = Ex.Message;
                     MessageBox.Show(Ex.Message);
                     try
                     {
@@ -145,7 +146,10 @@ namespace Departamentos
                             case "Fecha":
                                 if (DateTime.TryParse(Datos[i, 1], out Fecha))
                                 {
-                                    Sql2.Append("#" + ConvfechaAno(Convert.ToDateTime(Datos[i, 1])) + "#");
+                                    if (ClassParametros.BaseDatosDefecto == TipoBd.SqlServer.ToString())
+                                        Sql2.Append("'" + ConvfechaAno(Fecha) + "'");
+                                    else
+                                        Sql2.Append("#" + ConvfechaAno(Fecha) + "#");
                                 }
                                 else
                                     Sql2.Append("'1900-01-01'");
@@ -285,7 +289,7 @@ namespace Departamentos
         private string TitCampo(string NombreCampo, string[,] Cmp)
         {
             string Tit = NombreCampo;
-            if (Cmp.GetLength(1) > 3)
+            if (Cmp.GetLength(1) > 4)
             {
                 for (int i = 0; i < Cmp.GetLength(0); i++)
                 {
@@ -324,7 +328,13 @@ namespace Departamentos
         }
         public void FormateaColumDatagrid(string Tabla, ref DataGridView Datag, DataTable Dt)
         {
-            string[,] Formatos = DevFormatoDatag(Tabla, Dt);
+            FormateaColumDatagrid(DevFormatoDatag(Tabla, Dt), ref Datag);
+        }
+        /// <summary>
+        /// Each row of Formatos is a column name, its header and a format code.
+        /// </summary>
+        public void FormateaColumDatagrid(string[,] Formatos, ref DataGridView Datag)
+        {
             DataGridViewCellStyle style = new DataGridViewCellStyle();
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             Datag.ColumnHeadersDefaultCellStyle = style;
@@ -455,16 +465,16 @@ namespace Departamentos
         private string CamposAyuda(string TablaC, bool WereBusca)
         {
             string Campos = "";
-            if (TablaC == Tablas.Edificios.ToString())
+            if (TablaC == Tablas.CentroCosto.ToString())
             {
                 Campos = "CcCodigo,CcNombre ";
             }
-            else if (TablaC == Tablas.Uf.ToString())
+            else if (TablaC == Tablas.CentroFamilia.ToString())
             {
                 Campos = "CcFamCodigo,CcFamNombre ";
             }
             else
-                if (TablaC == Tablas.Region.ToString())
+                if (TablaC == Tablas.CentroGranFam.ToString())
                 {
                     Campos = "CcGranFamCodigo,CcGranFamNombre ";
                 }
@@ -538,6 +548,10 @@ namespace Departamentos
                     Campos.Add("CODEHUF", "cbtHaberUf");
                     Campos.Add("CODEGLGR", "cbtGlosaGral");
                     Campos.Add("CODELIN", "cbtLinea");
+                    break;
+                case "CentroCosto":
+                    Campos.Add("COSCODI", "CcCodigo");
+                    Campos.Add("COSNOMB", "CcNombre");
                     break;
             }
             return Campos;

@@ -154,7 +154,7 @@ namespace Departamentos
             case "DatoMensual":
                 // In DatoMensual, month and year are separate integer fields, both flagged NO. The
                 // captions here are lower case.
-                CampoTabla = new string[5, 5] { { "MensMes", "ENTERO", "0","NO","mes" }, { "MensAño", "ENTERO", "0","NO","año" }, { "MensUtm", "ENTERO", "0","NO","Utm" }, { "MensUf", "DECIMAL", "0","NO","uf" }, { "MensDolar", "DECIMAL", "0","NO","dolar"} };
+                CampoTabla = new string[6, 5] { { "MensMes", "ENTERO", "0","NO","mes" }, { "MensAño", "ENTERO", "0","NO","año" }, { "MensUtm", "ENTERO", "0","NO","Utm" }, { "MensUf", "DECIMAL", "0","NO","uf" }, { "MensDolar", "DECIMAL", "0","NO","dolar"}, { "MensIpc", "DECIMAL", "0","NO","ipc"} };
                 break;
 
                    case "T14TerRli":
@@ -394,6 +394,22 @@ namespace Departamentos
                 // CARPETAS holds the data folder, database, connection and SQL server settings as
                 // long text fields, plus the company RUT and code.
                 CampoTabla = new string[8, 4] { { "CARPETADATOS", "CARACTERLARGO", "0", "SI" }, { "BASEDATOS", "CARACTERLARGO", "0", "SI" }, { "CONEXION", "CARACTERLARGO", "0", "SI" }, { "DATOSORIGEN", "CARACTERLARGO", "0", "SI" }, { "RUTEMPRESA", "ENTERO", "0", "SI" }, { "CODIGOEMPRESA", "ENTERO", "0", "SI" }, { "SQLSERVIDOR", "CARACTERLARGO", "0", "SI" }, { "SQLBASEDATOS", "CARACTERLARGO", "0", "SI" } };
+                break;
+            case "ULTIMOSINGRESOS":
+                // The recent data folders offered by the configuration screen, in the parameter file.
+                CampoTabla = new string[1, 4] { { "CC", "CARACTERLARGO", "0", "SI" } };
+                break;
+            case "Cierre":
+                // One row per company, year, month and module; CieEstado true means closed.
+                CampoTabla = new string[7, 4] { { "CieEmpresa", "ENTERO", "0", "NO" }, { "CieCliente", "ENTERO", "0", "SI" }, { "CieModulo", "ENTERO", "0", "NO" }, { "CieMes", "ENTERO", "0", "NO" }, { "CieAño", "ENTERO", "0", "NO" }, { "CieEstado", "BOOL", "0", "SI" }, { "CieEsAnual", "BOOL", "0", "SI" } };
+                break;
+            case "CompNoConcil":
+                // Movements not yet reconciled keep the layout of Comprobantes, column for column.
+                CampoTabla = Campos("Comprobantes");
+                break;
+            case "BancosConfig":
+                // One bank account of a company, keyed by BcEmpresa and BcCtaContable.
+                CampoTabla = new string[11, 4] { { "BcCliente", "ENTERO", "0", "SI" }, { "BcEmpresa", "ENTERO", "0", "NO" }, { "BcNroCta", "CARACTER", "20", "SI" }, { "BcEjecutivo", "CARACTER", "40", "SI" }, { "BcTelefono", "CARACTER", "20", "SI" }, { "BcCorreo", "CARACTER", "40", "SI" }, { "BcDireccion", "CARACTER", "40", "SI" }, { "BcComuna", "CARACTER", "40", "SI" }, { "Bcsucursal", "CARACTER", "40", "SI" }, { "BcCodigo", "ENTERO", "0", "SI" }, { "BcCtaContable", "ENTERO", "0", "NO" } };
                 break;
                     
             }

@@ -46,7 +46,8 @@ namespace Departamentos
 		Comprobantes,
 		CompNoConcil,
 		Empresas,
-		Cierre
+		Cierre,
+		BancosConfig
 	}
 	
 	internal enum Validadores
@@ -182,6 +183,40 @@ namespace Departamentos
 		SiiArchDesde,
 		SiiTipoArch,
 		Modulos
+	}
+
+	/// <summary>
+	/// Which column the client lookup filters on.
+	/// </summary>
+	internal enum CualFiltro
+	{
+		Nombre,
+		Rut
+	}
+
+	/// <summary>
+	/// Stored in Clientes.CClieProv, numbered from 1 as the built-in lists are.
+	/// </summary>
+	internal enum Proveed_Clie
+	{
+		Cliente = 1,
+		Proveedor,
+		Ambos
+	}
+
+	internal enum ComunasTipo
+	{
+		Comuna
+	}
+
+	/// <summary>
+	/// The scope of the instalments ClassCuotas reads or deletes.
+	/// </summary>
+	internal enum CualCuota
+	{
+		Una,
+		CuotasPromesa,
+		Todas
 	}
 
 }

@@ -79,7 +79,7 @@ namespace Departamentos {
                 // altered by this handler.
                 if (sigue) {
                     StringBuilder st = new StringBuilder();
-                    st.Append(subrutinas.DevuelveSql(aTabla[i], false, false));
+                    st.Append(subrutinas.DevuelveStringTabla(aTabla[i], false, false));
                     if (st.Length > 0) {
                         objCommand.CommandText = st.ToString();
                         // A failed CREATE is shown and the loop goes on with the next table, so
