@@ -216,6 +216,7 @@ namespace Departamentos
             ClassBaseDatos cbd = new ClassBaseDatos();
             DataTable Dt = cbd.TablaConFiltro("Contactos", strb.ToString());
             DtContacto = Dt;
+            ExisteRegistro();
         }
         /// <summary>
         /// Quotes in ConNombre are doubled by SqlTexto. For example, O'Brien becomes O''Brien, so
@@ -239,18 +240,18 @@ namespace Departamentos
             return InsUpd;
         }
         /// <summary>
-        /// Deletes only when Were already holds a clause. That means a prior Graba or lookup must
-        /// have found the row. Otherwise nothing is deleted and true is returned.
+        /// Deletes only when the row that the current name and rut identify exists, as
+        /// ExisteRegistro finds it now. Otherwise nothing is deleted and true is returned.
         /// </summary>
         public bool EliminaContacto()
         {
             bool RetVal = true;
+            // This recomputes Were from the current name and rut, so the row that gets deleted
+            // is the one those fields identify now.
+            ExisteRegistro();
             if (Were.ToString().Trim().Length > 2)
             {
                 string Tabla = "Contactos";
-                // This recomputes Were from the current name and rut, so the row that gets deleted
-                // is the one those fields identify now.
-                ExisteRegistro();
                 Subruti subr = new Subruti();
                 ClassBaseDatos cbd = new ClassBaseDatos();
                 RetVal = cbd.EliminaRegistro(Tabla, Were);

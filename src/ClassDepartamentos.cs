@@ -236,8 +236,8 @@ namespace Departamentos
 
         /// <summary>
         /// Units listed for the building in ClassPromDeptos are marked with state 3 in the
-        /// in-memory table only, and the database is not changed. The sums are then split by state
-        /// 3 against every other state.
+        /// in-memory table only, and the database is not changed. The counts and sums of each unit
+        /// type are then split by state 3 against every other state.
         /// </summary>
         public DataSet Estadistica()
         {
@@ -255,22 +255,25 @@ namespace Departamentos
             DataTable DtPr = Prom.RecuperaEdif();
             for (int f = 0; f < DtPr.Rows.Count; f++)
             {
-                // PrTipo and PrNro are placed in the filter without quotes, so the Select works
-                // only while they are numeric.
-                DataRow[] Encuentra = Dt.Select("DpTipo=" + DtPr.Rows[f]["PrTipo"].ToString() + " and DpNumero=" + DtPr.Rows[f]["PrNro"].ToString());
+                // The unit number is text, so it is quoted in the filter.
+                DataRow[] Encuentra = Dt.Select("DpTipo=" + DtPr.Rows[f]["PrTipo"].ToString() + " and DpNumero='" + DtPr.Rows[f]["PrNroDp"].ToString().Replace("'", "''") + "'");
                 // Only the first matching unit is marked, because building, type and number
                 // identify a single unit.
                 if (Encuentra.Length > 0) Encuentra[0]["DpEstado"] = 3;
             }
-            Int64[] Valor = new Int64[3];
-            // TryParse into Int64 leaves 0 when Compute returns a decimal sum or DBNull for no
-            // matching rows.
-            Int64.TryParse(Dt.Compute("Sum(DpPrecio)", "DpEstado<>3").ToString(),out Valor[0]);
-            Int64.TryParse(Dt.Compute("Sum(DpPrecio)", "DpEstado=3").ToString(), out Valor[1]);
-
-            Int64.TryParse(Dt.Compute("count(DpPrecio)", "DpEstado<>3").ToString(), out Valor[0]);
-            Int64.TryParse(Dt.Compute("Sum(DpPrecio)", "DpEstado=3").ToString(), out Valor[1]);
-
+            // One row per unit type of the building: units and sums of price, not promised and promised.
+            foreach (DataRow Tipo in new ClassBaseDatos().TablaCombo(TbVir.TipoDp.ToString(), "").Rows)
+            {
+                string DeTipo = "DpTipo=" + Tipo["COD"];
+                if (Dt.Select(DeTipo).Length == 0) continue;
+                Double[] Valor = new Double[4];
+                Double.TryParse(Dt.Compute("count(DpPrecio)", DeTipo + " and DpEstado<>3").ToString(), out Valor[0]);
+                Double.TryParse(Dt.Compute("count(DpPrecio)", DeTipo + " and DpEstado=3").ToString(), out Valor[1]);
+                Double.TryParse(Dt.Compute("Sum(DpPrecio)", DeTipo + " and DpEstado<>3").ToString(), out Valor[2]);
+                Double.TryParse(Dt.Compute("Sum(DpPrecio)", DeTipo + " and DpEstado=3").ToString(), out Valor[3]);
+                DtEs.Rows.Add(Tipo["DES"], (Int64)Valor[0], (Int64)Valor[1], Valor[2], Valor[3]);
+            }
+            Ds.Tables.Add(DtEs);
             return Ds;
 
         }

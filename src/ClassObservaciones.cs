@@ -55,7 +55,9 @@ namespace Departamentos
         private string DevuelveWere()
         {
             Subruti Sub = new Subruti();
-            return (DevuelvePromesa() + " and DpTramite='" + (DpTramite ?? "").Replace("'", "''") + "' and PrFecha=" + Sub.ConvfechaAno(PrFecha));
+            string Fecha = "#" + Sub.ConvfechaAno(PrFecha) + "#";
+            if (ClassParametros.BaseDatosDefecto == TipoBd.SqlServer.ToString()) Fecha = "'" + Sub.ConvfechaAno(PrFecha, true) + "'";
+            return (DevuelvePromesa() + " and DpTramite='" + (DpTramite ?? "").Replace("'", "''") + "' and PrFecha=" + Fecha);
         }
         public bool Elimina()
         {

@@ -193,14 +193,14 @@ namespace Departamentos
             }
         }
         /// <summary>
-        /// The table read here is kept in a local variable only, so after the call the fields hold
-        /// what they held before.
+        /// Loads the accounts of the company and branch into the fields, as RecuperaSuc does.
         /// </summary>
         public void Recupera()
         {
             were(false, true);
             ClassBaseDatos Bd = new ClassBaseDatos();
             DataTable Dt = Bd.TablaConFiltro(Tabla, "SELECT * FROM " + Tabla + Were + " ORDER BY TbSucursal");
+            Llenaclase(Dt, 0);
         }
         /// <summary>
         /// Gives a two-column Cod/Des list for combo boxes, one entry per branch of the current

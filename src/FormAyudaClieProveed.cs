@@ -95,15 +95,14 @@ namespace Departamentos
                     {
                     if (DBF)
                         {
-                        // LIKE on a numeric RUT column compares its text form, so "123" matches
-                        // 5123456.
-                        Linea_Filtro = "MAEPRUT LIKE '%" + Filtro + "%'";
-                        Dtv.RowFilter = "MAEPRUT LIKE '%" + Filtro + "%'";
+                        // The numeric RUT column is compared as text, so "123" matches 5123456.
+                        Linea_Filtro = "Convert(MAEPRUT, 'System.String') LIKE '%" + Filtro + "%'";
+                        Dtv.RowFilter = Linea_Filtro;
                         }
                     else
                         {
-                        Linea_Filtro = "CRut LIKE '%" + Filtro + "%'";
-                        Dtv.RowFilter = "CRut LIKE '%" + Filtro + "%'";
+                        Linea_Filtro = "Convert(CRut, 'System.String') LIKE '%" + Filtro + "%'";
+                        Dtv.RowFilter = Linea_Filtro;
                         }
                      }
                 Source.Filter = Linea_Filtro;

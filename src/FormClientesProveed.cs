@@ -1570,7 +1570,7 @@ namespace Departamentos
       this.btnCopiaClie.TabIndex = 47;
       this.btnCopiaClie.Text = "Idem Cliente";
       this.btnCopiaClie.UseVisualStyleBackColor = true;
-      this.btnCopiaClie.Click += new System.EventHandler(this.btnCopiaClie_Click_1);
+      this.btnCopiaClie.Click += new System.EventHandler(this.btnCopiaClie_Click);
       // 
       // btnContEliminar
       // 
@@ -1579,6 +1579,7 @@ namespace Departamentos
       this.btnContEliminar.Size = new System.Drawing.Size(75, 23);
       this.btnContEliminar.TabIndex = 8;
       this.btnContEliminar.Text = "Eliminar";
+      this.btnContEliminar.Click += new System.EventHandler(this.btnContEliminar_Click);
       this.btnContEliminar.UseVisualStyleBackColor = true;
       // 
       // btnContGrabar
@@ -1922,9 +1923,9 @@ namespace Departamentos
             // SelectedValue must be set, so the combos have to be bound with a value member before
             // saving.
             Clientes.C_CCiudadCodigo = comboCiudad.SelectedValue.ToString();
-            Clientes.C_CCiudadNombre = comboCiudad.SelectedText.ToString();
+            Clientes.C_CCiudadNombre = comboCiudad.Text;
             Clientes.C_CComunaCodigo = comboComuna.SelectedValue.ToString();
-            Clientes.C_CComunaNombre = comboComuna.SelectedText.ToString();
+            Clientes.C_CComunaNombre = comboComuna.Text;
             Clientes.C_CTelefono = texTelefono1.Text;
             Clientes.C_CTelefono2 = texTelefono2.Text;
             Clientes.C_CCelular = texCelular.Text;
@@ -1945,6 +1946,7 @@ namespace Departamentos
             Clientes.C_CHorapago = comboHorPago.SelectedValue.ToString();
             Clientes.C_CCobrarPorSucursal = checkCobSuc.Checked;
             Clientes.C_CFechpago = comboFechPago.SelectedValue.ToString();
+            Clientes.C_CFpago = comboFpago.SelectedValue.ToString();
 
             ClieProve(false);
 
@@ -1962,9 +1964,9 @@ namespace Departamentos
             Suc.S_SucNumero=texSucNumero.Text;
             Suc.S_SucOficina=texSucOficina.Text;
             Suc.S_SucComunaCodigo = comboSucComuna.SelectedValue.ToString();
-            Suc.S_SucComunaNombre = comboSucComuna.SelectedText.ToString();
+            Suc.S_SucComunaNombre = comboSucComuna.Text;
             Suc.S_SucCiudadCodigo = comboSucCiudad.SelectedValue.ToString();
-            Suc.S_SucCiudadNombre = comboSucCiudad.SelectedValue.ToString();
+            Suc.S_SucCiudadNombre = comboSucCiudad.Text;
             Suc.S_SucEncargadoCompra=texSucEncargado.Text;
             Suc.S_SucEncargadoCTelefono=texSucTelef1.Text;
             Suc.S_SucEncargadoCCelular=texSucCelular.Text;
@@ -2136,7 +2138,7 @@ namespace Departamentos
       Bd.LlenaCombo(ref comboFpago, TbVir.FormaPago.ToString(), MesC, AñoC);
       Bd.LlenaCombo(ref comboCondPago, Tablas.CondPago.ToString(), MesC, AñoC);
       Bd.LlenaCombo(ref comboHorPago, Tablas.HorarioTabla.ToString(), MesC, AñoC);
-      Bd.LlenaCombo(ref comboFechPago, Tablas.HorarioTabla.ToString(), MesC, AñoC);
+      Bd.LlenaCombo(ref comboFechPago, Tablas.FechaPago.ToString(), MesC, AñoC);
       texRut.Focus();
     }
 
@@ -2189,19 +2191,19 @@ namespace Departamentos
             texNumero.Text = Dt.Rows[0]["CNumero"].ToString().Trim();
             texOficina.Text = Dt.Rows[0]["COficina"].ToString().Trim();
             texVilla.Text = Dt.Rows[0]["CVilla"].ToString().Trim();
-            comboCiudad.SelectedItem = Dt.Rows[0]["CCiudadCodigo"].ToString();
-            comboComuna.SelectedItem = Dt.Rows[0]["CComunaCodigo"].ToString();
+            comboCiudad.SelectedValue = Dt.Rows[0]["CCiudadCodigo"].ToString();
+            comboComuna.SelectedValue = Dt.Rows[0]["CComunaCodigo"].ToString();
             texTelefono1.Text = Dt.Rows[0]["CTelefono"].ToString().Trim();
             texTelefono2.Text = Dt.Rows[0]["CTelefono2"].ToString().Trim();
             texCelular.Text = Dt.Rows[0]["CCelular"].ToString().Trim();
             texCorreo.Text = Dt.Rows[0]["CCorreo"].ToString().Trim();
             texLineaCredito.Text = Dt.Rows[0]["CLineaCredito"].ToString().Trim();
-            comboBanco.SelectedItem = Convert.ToInt32(Dt.Rows[0]["CBanco"].ToString().Trim());
+            comboBanco.SelectedValue = Dt.Rows[0]["CBanco"];
             texBcoCuenta.Text = Dt.Rows[0]["CBcoCuenta"].ToString().Trim();
-            comboCondPago.SelectedItem = Dt.Rows[0]["CCondPago"].ToString().Trim();
-            comboFpago.SelectedItem = Dt.Rows[0]["CFpago"].ToString().Trim();
-            comboFechPago.SelectedItem = Dt.Rows[0]["CFechpago"].ToString().Trim();
-            comboHorPago.SelectedItem = Dt.Rows[0]["CHorapago"].ToString().Trim();
+            comboCondPago.SelectedValue = Dt.Rows[0]["CCondPago"].ToString().Trim();
+            comboFpago.SelectedValue = Dt.Rows[0]["CFpago"].ToString().Trim();
+            comboFechPago.SelectedValue = Dt.Rows[0]["CFechpago"].ToString().Trim();
+            comboHorPago.SelectedValue = Dt.Rows[0]["CHorapago"].ToString().Trim();
             texEncargadoPago.Text = Dt.Rows[0]["CEncargadoPago"].ToString().Trim();
             texEncargadoTelef.Text = Dt.Rows[0]["CEncargadoTelef"].ToString().Trim();
             texEncargadoTelef2.Text = Dt.Rows[0]["CEncargadoTelef2"].ToString().Trim();
@@ -2352,8 +2354,8 @@ namespace Departamentos
                 texSucCalle.Text = Suc.S_SucDt.Rows[0]["SucCalle"].ToString();
                 texSucNumero.Text = Suc.S_SucDt.Rows[0]["SucNumero"].ToString();
                 texSucOficina.Text = Suc.S_SucDt.Rows[0]["SucOficina"].ToString();
-                comboSucComuna.SelectedItem = Suc.S_SucDt.Rows[0]["SucComunaCodigo"].ToString();
-                comboSucCiudad.SelectedItem = Suc.S_SucDt.Rows[0]["SucCiudadCodigo"].ToString();
+                comboSucComuna.SelectedValue = Suc.S_SucDt.Rows[0]["SucComunaCodigo"].ToString();
+                comboSucCiudad.SelectedValue = Suc.S_SucDt.Rows[0]["SucCiudadCodigo"].ToString();
                 texSucEncargado.Text = Suc.S_SucDt.Rows[0]["SucEncargadoCompra"].ToString();
                 texSucTelef1.Text = Suc.S_SucDt.Rows[0]["SucEncargadoCTelefono"].ToString();
                 texSucCelular.Text = Suc.S_SucDt.Rows[0]["SucEncargadoCCelular"].ToString();
@@ -2574,9 +2576,11 @@ namespace Departamentos
     /// </summary>
     private void tabContactos_Enter(object sender, EventArgs e)
     {
-        Contactos.C_ConRut=Convert.ToInt32(texRut.Text);
+        Int32 Valor = 0;
+        Int32.TryParse(texRut.Text, out Valor);
+        Contactos.C_ConRut = Valor;
         Contactos.RecuperaContactos();
-        Suc.S_SucRut = Convert.ToInt32(texRut.Text);
+        Suc.S_SucRut = Valor;
        DataTable Dt= Suc.RecuperaDt();
         comboContSucursal.DataSource=Dt;
         comboContSucursal.DisplayMember="SucNombre";
@@ -2680,7 +2684,7 @@ namespace Departamentos
         Clientes.C_COficina = texOficina.Text;
         Clientes.C_CVilla = texVilla.Text;
         Clientes.C_CCiudadCodigo = comboCiudad.SelectedValue.ToString();
-        Clientes.C_CCiudadNombre = comboCiudad.SelectedText.ToString();
+        Clientes.C_CCiudadNombre = comboCiudad.Text;
         Clientes.C_CComunaCodigo = comboComuna.SelectedValue.ToString();
         // Only the comuna name comes from the sheet. The comuna code still comes from the
         // on-screen combo.
