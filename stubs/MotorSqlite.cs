@@ -314,7 +314,11 @@ namespace MotorSqlite
             if (args[0] is DBNull) return DBNull.Value;
             string T = Convert.ToString(args[0], System.Globalization.CultureInfo.InvariantCulture);
             int N = Convert.ToInt32(args[1]);
-            return N >= T.Length ? T : T.Substring(T.Length - N);
+            T = N >= T.Length ? T : T.Substring(T.Length - N);
+            // Both engines compare the text with a number as a number; SQLite does not, so digits
+            // come back as a number.
+            long Numero;
+            return long.TryParse(T, out Numero) ? (object)Numero : T;
         }
     }
 
