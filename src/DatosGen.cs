@@ -47,7 +47,9 @@ namespace Departamentos
 		CompNoConcil,
 		Empresas,
 		Cierre,
-		BancosConfig
+		BancosConfig,
+		Sucursal,
+		Contactos
 	}
 	
 	internal enum Validadores

@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Departamentos.Tests
+{
+    /// <summary>
+    /// The client/supplier screen, shown, its controls and handlers reached as a user reaches them.
+    /// </summary>
+    public class ClientesTests
+    {
+        static FormClientesProveed Pantalla(string Modo = "Access")
+        {
+            Entorno.Nuevo(Modo);
+            foreach (string Sql in new[] {
+                "INSERT INTO Ciudad (Ciudad, Nombre, Region) VALUES ('C1', 'Santiago', '13')",
+                "INSERT INTO Ciudad (Ciudad, Nombre, Region) VALUES ('C2', 'Valparaiso', '5')",
+                "INSERT INTO Comuna (Comuna, Nombre, Ciudad) VALUES ('M1', 'Providencia', 'C1')",
+                "INSERT INTO Comuna (Comuna, Nombre, Ciudad) VALUES ('M2', 'Nunoa', 'C1')",
+                "INSERT INTO Comuna (Comuna, Nombre, Ciudad) VALUES ('M3', 'Vina', 'C2')",
+                "INSERT INTO Bancos (BcCodigo, BcNombre) VALUES (1, 'Banco Uno')",
+                "INSERT INTO Bancos (BcCodigo, BcNombre) VALUES (2, 'Banco Dos')",
+                "INSERT INTO CondPago (CpCodigo, CpNombre, CpPlazo) VALUES ('30', 'A 30 dias', 30)",
+                "INSERT INTO CondPago (CpCodigo, CpNombre, CpPlazo) VALUES ('60', 'A 60 dias', 60)",
+                "INSERT INTO HorarioTabla (HCodigo, HDescripcion) VALUES ('AM', 'Mañana')",
+                "INSERT INTO HorarioTabla (HCodigo, HDescripcion) VALUES ('PM', 'Tarde')",
+                "INSERT INTO FechaPago (FecPagoCodigo, FecPagoNombre) VALUES ('F5', 'Dia 5')",
+                "INSERT INTO FechaPago (FecPagoCodigo, FecPagoNombre) VALUES ('F20', 'Dia 20')" })
+                Entorno.Graba(Sql);
+            FormClientesProveed F = new FormClientesProveed("", "");
+            F.Show();
+            return F;
+        }
+
+        static T C<T>(Form F, string Nombre) { return Entorno.Campo<T>(F, Nombre); }
+
+        /// <summary>
+        /// A click on a button, on its tab brought to the front first as a user does.
+        /// </summary>
+        static void Clic(Form F, string Boton)
+        {
+            Button B = C<Button>(F, Boton);
+            Control Pagina = B.Parent;
+            while (Pagina != null && !(Pagina is TabPage)) Pagina = Pagina.Parent;
+            if (Pagina != null) ((TabControl)Pagina.Parent).SelectedTab = (TabPage)Pagina;
+            B.PerformClick();
+        }
+
+        static List<string> Carga(FormClientesProveed F, string Rut, string Dv)
+        {
+            C<TextBox>(F, "texRut").Text = Rut;
+            C<TextBox>(F, "texDv").Text = Dv;
+            return Entorno.Mensajes(() => Entorno.Invoca(F, "texDv_Leave", F, EventArgs.Empty));
+        }
+
+        [Fact]
+        public void GrabaYCargaUnProveedorConSusListas()
+        {
+            using (FormClientesProveed F = Pantalla())
+            {
+                Assert.Equal(new[] { "Rut erroneo, digito correcto es 5" }, Carga(F, "12345678", "4"));
+                Assert.Empty(Carga(F, "12345678", "5"));
+                C<TextBox>(F, "texNombre").Text = "ACME";
+                C<RadioButton>(F, "radioProveed").Checked = true;
+                ComboBox Ciudad = C<ComboBox>(F, "comboCiudad");
+                Ciudad.SelectedValue = "C2";
+                Entorno.Invoca(F, "comboCiudad_DropDownClosed", F, EventArgs.Empty);
+                Assert.Equal(1, C<ComboBox>(F, "comboComuna").Items.Count);
+                C<ComboBox>(F, "comboBanco").SelectedIndex = 0;
+                C<ComboBox>(F, "comboCondPago").SelectedIndex = 1;
+                C<ComboBox>(F, "comboFpago").SelectedIndex = 2;
+                C<ComboBox>(F, "comboFechPago").SelectedIndex = 1;
+                C<ComboBox>(F, "comboHorPago").SelectedIndex = 1;
+                Assert.Equal("Dia 5", C<ComboBox>(F, "comboFechPago").Text);
+                C<CheckBox>(F, "checkCobSuc").Checked = true;
+                Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnGrabar")));
+                Assert.Equal("", C<TextBox>(F, "texNombre").Text);
+
+                DataRow Dr = new ClassBaseDatos().TablaConFiltro("Clientes", "SELECT * FROM Clientes").Rows[0];
+                Assert.Equal("Valparaiso", Dr["CCiudadNombre"]);
+                Assert.Equal("Vina", Dr["CComunaNombre"]);
+                Assert.Equal("3", Dr["CFpago"]);
+
+                C<ComboBox>(F, "comboCiudad").SelectedValue = "C1";
+                Assert.Empty(Carga(F, "12345678", "5"));
+                Assert.Equal("ACME", C<TextBox>(F, "texNombre").Text);
+                Assert.True(C<RadioButton>(F, "radioProveed").Checked);
+                Assert.Equal("C2", C<ComboBox>(F, "comboCiudad").SelectedValue);
+                Assert.Equal("M3", C<ComboBox>(F, "comboComuna").SelectedValue);
+                Assert.Equal("Banco Dos", C<ComboBox>(F, "comboBanco").Text);
+                Assert.Equal("A 60 dias", C<ComboBox>(F, "comboCondPago").Text);
+                Assert.Equal("Depósito", C<ComboBox>(F, "comboFpago").Text);
+                Assert.Equal("Dia 5", C<ComboBox>(F, "comboFechPago").Text);
+                Assert.Equal("Tarde", C<ComboBox>(F, "comboHorPago").Text);
+                Assert.True(C<CheckBox>(F, "checkCobSuc").Checked);
+            }
+        }
+
+        [Theory]
+        [InlineData("Access")]
+        [InlineData("SqlServer")]
+        public void UnNombreVacioNoSeGraba(string Modo)
+        {
+            using (FormClientesProveed F = Pantalla(Modo))
+            {
+                Carga(F, "11111111", "1");
+                Assert.Equal(new[] { "Existen datos erroneos" }, Entorno.Mensajes(() => Clic(F, "btnGrabar")));
+                Assert.Empty(new ClassBaseDatos().TablaConFiltro("Clientes", "SELECT * FROM Clientes").Rows);
+                C<TextBox>(F, "texApPaterno").Text = "Rojas";
+                Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnGrabar")));
+                Assert.Single(new ClassBaseDatos().TablaConFiltro("Clientes", "SELECT * FROM Clientes").Rows);
+            }
+        }
+
+        [Fact]
+        public void LaAyudaBuscaPorNombreYPorRutYDevuelveElCliente()
+        {
+            using (FormClientesProveed F = Pantalla())
+            {
+                foreach (string[] Cliente in new[] { new[] { "12345678", "5", "ACME" }, new[] { "11111111", "1", "BETA" } })
+                {
+                    Carga(F, Cliente[0], Cliente[1]);
+                    C<TextBox>(F, "texNombre").Text = Cliente[2];
+                    Entorno.Mensajes(() => Clic(F, "btnGrabar"));
+                }
+                FormAyudaClieProveed Ayuda = new FormAyudaClieProveed(false);
+                Ayuda.Show(F);
+                DataGridView Grilla = Entorno.Campo<DataGridView>(Ayuda, "dataGridView1");
+                Entorno.Campo<TextBox>(Ayuda, "texNombre").Text = "AC";
+                Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('m'));
+                Assert.Single(Grilla.Rows);
+                Entorno.Campo<TextBox>(Ayuda, "texRut").Text = "11";
+                Entorno.Invoca(Ayuda, "texRut_KeyPress", Ayuda, new KeyPressEventArgs('1'));
+                Assert.Single(Grilla.Rows);
+                Assert.Equal("Rut", Grilla.Columns["CRut"].HeaderText);
+                Entorno.Mensajes(() => Entorno.Invoca(Ayuda, "dataGridView1_CellClick", Grilla, new DataGridViewCellEventArgs(0, 0)));
+                Assert.Equal("11111111", C<TextBox>(F, "texRut").Text);
+                Assert.Equal("1", C<TextBox>(F, "texDv").Text);
+                Assert.Equal("BETA", C<TextBox>(F, "texNombre").Text);
+
+                Assert.True(C<RadioButton>(F, "radioCliente").Checked);
+                Clic(F, "btnCopiaClie");
+                Assert.Equal("BETA", C<TextBox>(F, "texContNombre").Text.Trim());
+            }
+        }
+
+        [Fact]
+        public void Sucursales()
+        {
+            using (FormClientesProveed F = Pantalla())
+            {
+                Carga(F, "12345678", "5");
+                Entorno.Invoca(F, "tabSucursales_Enter", F, EventArgs.Empty);
+                C<TextBox>(F, "texSucCodigo").Text = "S1";
+                Entorno.Invoca(F, "texSucCodigo_Leave", F, EventArgs.Empty);
+                C<TextBox>(F, "texSucNombre").Text = "Casa Matriz";
+                C<ComboBox>(F, "comboSucCiudad").SelectedValue = "C2";
+                Entorno.Invoca(F, "comboSucCiudad_DropDownClosed", F, EventArgs.Empty);
+                Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnSucGrabar")));
+                DataGridView Grilla = C<DataGridView>(F, "dataGridView1");
+                Assert.Single(Grilla.Rows);
+                Assert.Equal("Valparaiso", Grilla.Rows[0].Cells["SucCiudadNombre"].Value);
+                Assert.Equal("Vina", Grilla.Rows[0].Cells["SucComunaNombre"].Value);
+
+                C<TextBox>(F, "texSucNombre").Text = "";
+                C<ComboBox>(F, "comboSucCiudad").SelectedValue = "C1";
+                Entorno.Invoca(F, "dataGridView1_CellClick", Grilla, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("Casa Matriz", C<TextBox>(F, "texSucNombre").Text);
+                Assert.Equal("C2", C<ComboBox>(F, "comboSucCiudad").SelectedValue);
+                C<TextBox>(F, "texSucCodigo").Text = "S1";
+                Entorno.Invoca(F, "texSucCodigo_Leave", F, EventArgs.Empty);
+                Assert.Equal("Casa Matriz", C<TextBox>(F, "texSucNombre").Text);
+            }
+        }
+
+        [Fact]
+        public void Contactos()
+        {
+            using (FormClientesProveed F = Pantalla())
+            {
+                // Entering the tab before any client is loaded does not fail.
+                Entorno.Invoca(F, "tabContactos_Enter", F, EventArgs.Empty);
+                Carga(F, "12345678", "5");
+                Entorno.Invoca(F, "tabContactos_Enter", F, EventArgs.Empty);
+                foreach (string Nombre in new[] { "Ana", "Luis" })
+                {
+                    C<TextBox>(F, "texContNombre").Text = Nombre;
+                    C<TextBox>(F, "texContCargo").Text = "Compras";
+                    Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnContGrabar")));
+                }
+                DataGridView Grilla = C<DataGridView>(F, "dataGridContactos");
+                Assert.Equal(2, Grilla.Rows.Count);
+                Entorno.Invoca(F, "dataGridContactos_CellClick_1", Grilla, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("Compras", C<TextBox>(F, "texContCargo").Text.Trim());
+                string Borrado = C<TextBox>(F, "texContNombre").Text.Trim();
+
+                Assert.Equal(new[] { "registro eliminado" }, Entorno.Mensajes(() => Clic(F, "btnContEliminar")));
+                // A second delete of the same contact leaves the others.
+                Entorno.Mensajes(() => Clic(F, "btnContEliminar"));
+                DataTable Quedan = new ClassBaseDatos().TablaConFiltro("Contactos", "SELECT * FROM Contactos");
+                Assert.Single(Quedan.Rows);
+                Assert.NotEqual(Borrado, Quedan.Rows[0]["ConNombre"].ToString().Trim());
+            }
+        }
+
+        [Fact]
+        public void CargaMasivaDesdeExcel()
+        {
+            using (FormClientesProveed F = Pantalla())
+            {
+                string Archivo = Excel.Crea(Path.Combine(ClassParametros.CarpetaParametros, "c.xlsx"), "Hoja1",
+                    new[] { "Rut", "Cliente", "Direccion", "Comuna", "Celular", "Mail" },
+                    new object[] { 12345678, "Uno Ltda", "Calle 1", "Providencia", "912345678", "uno@x.cl" },
+                    new object[] { 10000013, "Dos SpA", "Calle 2", "Nunoa", "", "" });
+                C<TextBox>(F, "texArchivo").Text = Archivo;
+                Assert.Empty(Entorno.Mensajes(() => Clic(F, "btnGrabaCarga")));
+                DataTable Dt = new ClassBaseDatos().TablaConFiltro("Clientes", "SELECT * FROM Clientes ORDER BY CRut");
+                Assert.Equal(2, Dt.Rows.Count);
+                Assert.Equal("K", Dt.Rows[0]["CDv"]);
+                Assert.Equal("Nunoa", Dt.Rows[0]["CComunaNombre"]);
+                Assert.Equal("5", Dt.Rows[1]["CDv"]);
+                Assert.Equal("Uno Ltda", Dt.Rows[1]["CNombreRs"]);
+            }
+        }
+    }
+}
