@@ -127,7 +127,7 @@ namespace Departamentos {
             this.cboultimos.Size = new System.Drawing.Size(328, 21);
             this.cboultimos.TabIndex = 16;
             this.cboultimos.Visible = false;
-            this.cboultimos.SelectedIndexChanged += new System.EventHandler(this.cboultimos_SelectedIndexChanged);
+            this.cboultimos.SelectionChangeCommitted += new System.EventHandler(this.cboultimos_SelectedIndexChanged);
             // 
             // btnCopiarCarpeta
             // 

@@ -49,6 +49,8 @@ namespace Departamentos {
                     ADOX.Catalog oCatalog = new ADOX.Catalog();
                     oCatalog.Create("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + texCarpeta.Text + @"\Departamentos.mdb");
                 }
+                // Reload so that "Crear Tablas" works on the folder just stored.
+                new ClassInicioSesion().CargaClassParametros();
             }
         }
 
