@@ -49,12 +49,12 @@ namespace Departamentos
             Con.Open();
             DataTable Dt = Con.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
             OleDbCommand Com = new OleDbCommand("", Con);
-            if (Dt.Select("TABLE_NAME='ULTIMOSINGRESOS'").Length == 0)
+            if (!Bd.SiExisteTabla("ULTIMOSINGRESOS", Dt))
             {
                 Com.CommandText = Bd.DevuelveStringTabla("ULTIMOSINGRESOS", false, false);
                 Com.ExecuteNonQuery();
             }
-            if (Dt.Select("TABLE_NAME='CARPETAS'").Length == 0)
+            if (!Bd.SiExisteTabla("CARPETAS", Dt))
             {
                 Com.CommandText = Bd.DevuelveStringTabla("CARPETAS", false, false);
                 Com.ExecuteNonQuery();
@@ -73,7 +73,7 @@ namespace Departamentos
         {
             ValidaParametros();
             Subruti Sub = new Subruti();
-            DataRow Dr = Sub.Tabla("CARPETAS", "", ConexionParametros()).Rows[0];
+            DataRow Dr = Sub.Tabla("CARPETAS").Rows[0];
             string Carpeta = Dr["CARPETADATOS"].ToString().Trim();
             int Rut = 0;
             ClassParametros.BaseDatosDefecto = Dr["BASEDATOS"].ToString().Trim();

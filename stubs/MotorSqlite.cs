@@ -103,7 +103,6 @@ namespace MotorSqlite
             foreach (var P in Parameters.Lista)
             {
                 object V = P.Value ?? DBNull.Value;
-                if (V is DateTime) V = Traductor.Fecha((DateTime)V, Con.Jet);
                 Cmd.Parameters.Add(Con.Jet ? new SqliteParameter { Value = V } : new SqliteParameter(P.Key, V));
             }
             return Cmd;
@@ -184,11 +183,6 @@ namespace MotorSqlite
     /// <summary>Turns the Jet or SQL Server text the program sends into SQLite statements.</summary>
     internal static class Traductor
     {
-        internal static string Fecha(DateTime F, bool Jet)
-        {
-            return Jet ? F.ToString("yyyy-MM-dd") : F.ToString("yyyyMMdd");
-        }
-
         internal static List<string> Traduce(string Sql, bool Jet)
         {
             // Pieces outside string literals are translated; literals are kept as written, and a
@@ -207,7 +201,7 @@ namespace MotorSqlite
                     while (Fin < Sql.Length && (Sql[Fin] != C || (C == '\'' && Fin + 1 < Sql.Length && Sql[Fin + 1] == '\'')))
                         Fin += (C == '\'' && Sql[Fin] == '\'') ? 2 : 1;
                     string Texto = Sql.Substring(I, Math.Min(Fin + 1, Sql.Length) - I);
-                    if (C == '#') Texto = "'" + Fecha(DateTime.Parse(Texto.Trim('#'), System.Globalization.CultureInfo.InvariantCulture), true) + "'";
+                    if (C == '#') Texto = "'" + DateTime.Parse(Texto.Trim('#'), System.Globalization.CultureInfo.InvariantCulture).ToString("yyyy-MM-dd") + "'";
                     Partes.Add(Texto); Literal.Add(true);
                     I = Fin + 1;
                 }
