@@ -14,6 +14,7 @@ namespace Departamentos
     {
         private string BdPorDefecto = "";
         private string SqlServidor = "";
+        private string SqlBaseDatos = "";
         private const string Jet = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=";
 
         public string BdPorDefecto_
@@ -25,6 +26,12 @@ namespace Departamentos
         {
             get { return SqlServidor; }
             set { SqlServidor = value; }
+        }
+
+        public string SqlBaseDatos_
+        {
+            get { return SqlBaseDatos; }
+            set { SqlBaseDatos = value; }
         }
 
         private string ConexionParametros()
@@ -90,7 +97,7 @@ namespace Departamentos
         }
 
         /// <summary>
-        /// "BDDEFECTO" stores BdPorDefecto_ and "SQLSERVIDOR" stores SqlServidor_.
+        /// "BDDEFECTO" stores BdPorDefecto_, "SQLSERVIDOR" SqlServidor_ and "SQLBASEDATOS" SqlBaseDatos_.
         /// </summary>
         public bool Graba(string Cual)
         {
@@ -105,6 +112,10 @@ namespace Departamentos
                 case "SQLSERVIDOR":
                     Com.CommandText = "UPDATE CARPETAS SET SQLSERVIDOR=?";
                     Com.Parameters.AddWithValue("@sqlservidor", SqlServidor);
+                    break;
+                case "SQLBASEDATOS":
+                    Com.CommandText = "UPDATE CARPETAS SET SQLBASEDATOS=?";
+                    Com.Parameters.AddWithValue("@sqlbasedatos", SqlBaseDatos);
                     break;
                 default:
                     return false;

@@ -44,7 +44,8 @@ namespace Departamentos
         private void texRut_KeyPress(object sender, KeyPressEventArgs e)
             {
             CualBusca = CualFiltro.Rut.ToString();
-            string Filtro = texRut.Text.Trim() + e.KeyChar.ToString();
+            // The text as it will be after the key: a backspace drops the last character.
+            string Filtro = e.KeyChar == '\b' ? texRut.Text.Trim().Substring(0, Math.Max(texRut.Text.Trim().Length - 1, 0)) : texRut.Text.Trim() + e.KeyChar.ToString();
             MuestraClientes(Filtro);
             }
 
@@ -157,8 +158,9 @@ namespace Departamentos
         private void texNombre_KeyPress(object sender, KeyPressEventArgs e)
             {
             CualBusca = CualFiltro.Nombre.ToString();
-            // The typed key is appended because Text does not yet include it at KeyPress time.
-            string Filtro = texNombre.Text.Trim() + e.KeyChar.ToString();
+            // Text does not yet include the key at KeyPress time: it is appended, and a backspace
+            // drops the last character.
+            string Filtro = e.KeyChar == '\b' ? texNombre.Text.Trim().Substring(0, Math.Max(texNombre.Text.Trim().Length - 1, 0)) : texNombre.Text.Trim() + e.KeyChar.ToString();
             CultureInfo MiCultura = new CultureInfo("es-CL", false);
             TextInfo Proceso = MiCultura.TextInfo;
             Filtro = Proceso.ToUpper(Filtro);

@@ -61,8 +61,8 @@ namespace Departamentos
 					{"DpTipo","Tipo","n"} ,
 					{"DpNumero","Numero","c"} ,
 					{"DpPiso","Piso","n"} ,
-                    {"DpSuperficie","Superficie","n2"},
-					{"DpPrecio","Precio","n2"}
+                    {"DpSuperficie","Superficie","2"},
+					{"DpPrecio","Precio","2"}
 					};
             // Filtering starts only from two characters; shorter input shows the whole table. "A"
             // plus key "1" gives "A1" and filters.
@@ -78,8 +78,8 @@ namespace Departamentos
                 }
             else
                 {
-                // Binding straight to the table bypasses the BindingSource filter, so an earlier
-                // filter stays on Source but is not shown.
+                // Source works on Dtt's default view, so its filter is cleared before binding.
+                Source.RemoveFilter();
                 dataGridView1.DataSource = Dtt;
                 }
             string[] NoMostrarlas ={
@@ -100,7 +100,8 @@ namespace Departamentos
         private void texNombre_KeyPress(object sender, KeyPressEventArgs e)
             {
             CualBusca = CualFiltro.Nombre.ToString();
-            string Filtro = texNombre.Text.Trim() + e.KeyChar.ToString();
+            // The text as it will be after the key: a backspace drops the last character.
+            string Filtro = e.KeyChar == '\b' ? texNombre.Text.Trim().Substring(0, Math.Max(texNombre.Text.Trim().Length - 1, 0)) : texNombre.Text.Trim() + e.KeyChar.ToString();
             CultureInfo MiCultura = new CultureInfo("es-CL", false);
             TextInfo Proceso = MiCultura.TextInfo;
             // Uppercased with Chilean culture rules before filtering.

@@ -17,6 +17,7 @@ namespace Departamentos {
             folderBrowserDialog1.ShowDialog();
             texCarpeta.Text = folderBrowserDialog1.SelectedPath;
             if (File.Exists(texCarpeta.Text + @"\BaseDatosSisconta.mdb")) {
+                btnCrearBase.Enabled = true;
             }
             else {
                 btnCrearBase.Enabled = false;
@@ -28,30 +29,43 @@ namespace Departamentos {
 
             }
             else {
-                OleDbConnection objConParam;
-                OleDbCommand objCommand;
-                // Both the parameter file and the data file are addressed as folder + "\" + file
-                // name, so the folder text must not end in a backslash.
-                objConParam = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ClassParametros.CarpetaParametros + @"\ParametrosInicioDp.mdb");
-                // The UPDATE has no WHERE clause, so every row of CARPETAS gets the new data
-                // folder.
-                objCommand = new OleDbCommand("UPDATE CARPETAS SET CARPETADATOS=?", objConParam);
-                // OleDb binds parameters by position, not name: the "@carpetadatos" name is
-                // ignored and the value fills the single "?" above.
-                objCommand.Parameters.AddWithValue("@carpetadatos", texCarpeta.Text);
-                objConParam.Open();
-                objCommand.ExecuteNonQuery();
-                objConParam.Close();
-
-                // The catalog is created only when Departamentos.mdb is missing, so pressing the
-                // button again never touches an existing file.
-                if (!File.Exists(texCarpeta.Text + @"\Departamentos.mdb")) {
-                    ADOX.Catalog oCatalog = new ADOX.Catalog();
-                    oCatalog.Create("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + texCarpeta.Text + @"\Departamentos.mdb");
-                }
-                // Reload so that "Crear Tablas" works on the folder just stored.
-                new ClassInicioSesion().CargaClassParametros();
+                CreaBaseAccess(texCarpeta.Text);
             }
+        }
+
+        /// <summary>
+        /// Stores Carpeta as the data folder (and among the recent ones), makes Departamentos.mdb
+        /// there and reloads the parameters.
+        /// </summary>
+        private void CreaBaseAccess(string Carpeta) {
+            OleDbConnection objConParam;
+            OleDbCommand objCommand;
+            // Both the parameter file and the data file are addressed as folder + "\" + file
+            // name, so the folder text must not end in a backslash.
+            objConParam = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ClassParametros.CarpetaParametros + @"\ParametrosInicioDp.mdb");
+            // The UPDATE has no WHERE clause, so every row of CARPETAS gets the new data
+            // folder.
+            objCommand = new OleDbCommand("UPDATE CARPETAS SET CARPETADATOS=?", objConParam);
+            // OleDb binds parameters by position, not name: the "@carpetadatos" name is
+            // ignored and the value fills the single "?" above.
+            objCommand.Parameters.AddWithValue("@carpetadatos", Carpeta);
+            objConParam.Open();
+            objCommand.ExecuteNonQuery();
+            objCommand.CommandText = "SELECT COUNT(*) FROM ULTIMOSINGRESOS WHERE CC=?";
+            if (Convert.ToInt32(objCommand.ExecuteScalar()) == 0) {
+                objCommand.CommandText = "INSERT INTO ULTIMOSINGRESOS (CC) VALUES (?)";
+                objCommand.ExecuteNonQuery();
+            }
+            objConParam.Close();
+
+            // The catalog is created only when Departamentos.mdb is missing, so pressing the
+            // button again never touches an existing file.
+            if (!File.Exists(Carpeta + @"\Departamentos.mdb")) {
+                ADOX.Catalog oCatalog = new ADOX.Catalog();
+                oCatalog.Create("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Carpeta + @"\Departamentos.mdb");
+            }
+            // Reload so that "Crear Tablas" works on the folder just stored.
+            new ClassInicioSesion().CargaClassParametros();
         }
 
         private void FormPruebas_Load(object sender, EventArgs e) {
@@ -295,10 +309,9 @@ namespace Departamentos {
                 texInstancia.Text = dtCarpeta.Rows[0]["SQLSERVIDOR"].ToString();
                 // The database list is loaded only when both server and database name are present.
                 if (texCarpetaBd.Text.Trim().Length > 0 && texBaseDatos.Text.Trim().Length > 0) {
-                    subrutinas.ConexionSqlServer(texCarpetaBd.Text, texBaseDatos.Text);
-                    // This connection string names no database, so GetSchema("databases") lists
-                    // every database on the server.
-                    SqlConnection objCon = new SqlConnection("Data Source=" + texCarpetaBd.Text.Trim() + ";Integrated Security=false;Connection timeout=30;Trusted_Connection=false;User Id=sqlusuario;Password=YOUR_PASSWORD");
+                    // The stored database stays in the connection, which "Crear Tablas" uses;
+                    // GetSchema("databases") lists every database on the server.
+                    SqlConnection objCon = new SqlConnection(subrutinas.ConexionSqlServer(texCarpetaBd.Text, texBaseDatos.Text));
                     // This becomes the connection used later by btnBaseDatosBd_Click_1 to run
                     // CREATE DATABASE.
                     ClassParametros.ConexionSqlServer = objCon.ConnectionString;
@@ -378,11 +391,13 @@ namespace Departamentos {
             else {
                 clas.BdPorDefecto_ = TipoBd.Access.ToString();
             }
-            // The server text is saved in both modes, so choosing Access still overwrites the
-            // stored SQL server.
+            // The server text and the database chosen in "Base Datos" are saved in both modes, so
+            // choosing Access still overwrites the stored SQL server.
             clas.SqlServidor_ = texCarpetaBd.Text;
+            clas.SqlBaseDatos_ = ComboBd.Text;
             clas.Graba("BDDEFECTO");
             clas.Graba("SQLSERVIDOR");
+            clas.Graba("SQLBASEDATOS");
             // Reload after saving so ClassParametros matches what was just written.
             clas.CargaClassParametros();
 
@@ -401,6 +416,7 @@ namespace Departamentos {
         }
 
         private void btnCrearBd_Click(object sender, EventArgs e) {
+            CreaBaseAccess(texCarpAccess.Text);
         }
 
         private void ComboSql_SelectionChangeCommitted(object sender, EventArgs e) {

@@ -132,8 +132,9 @@ namespace Departamentos.Tests
                 Entorno.Campo<TextBox>(Ayuda, "texNombre").Text = "AC";
                 Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('m'));
                 Assert.Single(Grilla.Rows);
-                Entorno.Campo<TextBox>(Ayuda, "texRut").Text = "11";
-                Entorno.Invoca(Ayuda, "texRut_KeyPress", Ayuda, new KeyPressEventArgs('1'));
+                // A backspace on "1112" searches "111".
+                Entorno.Campo<TextBox>(Ayuda, "texRut").Text = "1112";
+                Entorno.Invoca(Ayuda, "texRut_KeyPress", Ayuda, new KeyPressEventArgs('\b'));
                 Assert.Single(Grilla.Rows);
                 Assert.Equal("Rut", Grilla.Columns["CRut"].HeaderText);
                 Entorno.Mensajes(() => Entorno.Invoca(Ayuda, "dataGridView1_CellClick", Grilla, new DataGridViewCellEventArgs(0, 0)));

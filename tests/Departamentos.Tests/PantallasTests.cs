@@ -46,12 +46,14 @@ namespace Departamentos.Tests
             string Carpeta = Application.StartupPath;
             foreach (string Archivo in new[] { "ParametrosInicioDp.mdb", "Departamentos.mdb" }) File.Delete(Path.Combine(Carpeta, Archivo));
             ClassParametros.BaseDatosDefecto = null;
-            Assert.Equal("FormConfiguracion", Inicia("configuracion"));
+            // First start: no data yet, so the data is set up first.
+            Assert.Equal("FormConfiguracion", Inicia());
             Assert.True(File.Exists(Path.Combine(Carpeta, "ParametrosInicioDp.mdb")));
             new ADOX.Catalog().Create(ClassParametros.BaseDatosConexion);
             using (FormConfiguracion Conf = new FormConfiguracion())
                 Entorno.Invoca(Conf, "BtnTablasBd_Click", null, EventArgs.Empty);
             Assert.Equal("FormClientesProveed", Inicia());
+            Assert.Equal("FormConfiguracion", Inicia("configuracion"));
             foreach (string Archivo in new[] { "ParametrosInicioDp.mdb", "Departamentos.mdb" }) File.Delete(Path.Combine(Carpeta, Archivo));
         }
 
@@ -70,6 +72,7 @@ namespace Departamentos.Tests
                 C<RadioButton>(F, "radioAccess").Checked = true;
                 C<TabControl>(F, "tabControl1").SelectedIndex = 0;
                 C<Button>(F, "btnCrearBase").PerformClick();
+                C<Button>(F, "btnCrearBase").PerformClick();
                 Assert.True(File.Exists(Path.Combine(Datos, "Departamentos.mdb")));
                 Assert.Equal(Datos, new Subruti().Tabla("CARPETAS").Rows[0]["CARPETADATOS"]);
                 Assert.Empty(Entorno.Mensajes(() => C<Button>(F, "btnCrearTablas").PerformClick()));
@@ -84,17 +87,20 @@ namespace Departamentos.Tests
             Assert.Equal("Access", ClassParametros.BaseDatosDefecto);
             Assert.Contains(Datos, ClassParametros.ConexionDefecto);
 
-            // The recent folders come from the parameter file.
-            string Defecto = ClassParametros.ConexionDefecto;
-            ClassParametros.ConexionDefecto = ClassParametros.BaseDatosConexion.Replace(Datos + @"\Departamentos.mdb", Carpeta + @"\ParametrosInicioDp.mdb");
-            Entorno.Graba("INSERT INTO ULTIMOSINGRESOS (CC) VALUES ('" + Datos + "')");
-            ClassParametros.ConexionDefecto = Defecto;
+            // "Crear Base Datos" on "Conf. Bd" does the same for its folder; each folder is kept
+            // once among the recent ones.
+            string Otra = Path.Combine(Carpeta, "otra");
+            Directory.CreateDirectory(Otra);
             using (FormConfiguracion F = new FormConfiguracion())
             {
                 F.Show();
+                C<TextBox>(F, "texCarpAccess").Text = Otra;
+                Entorno.Invoca(F, "btnCrearBd_Click", F, EventArgs.Empty);
+                Assert.True(File.Exists(Path.Combine(Otra, "Departamentos.mdb")));
+                Assert.Contains(Otra, ClassParametros.ConexionDefecto);
                 Entorno.Invoca(F, "label1_Click", F, EventArgs.Empty);
                 ComboBox Ultimos = C<ComboBox>(F, "cboultimos");
-                Assert.Equal(1, Ultimos.Items.Count);
+                Assert.Equal(2, Ultimos.Items.Count);
                 Ultimos.SelectedIndex = 0;
                 Entorno.Invoca(F, "cboultimos_SelectedIndexChanged", Ultimos, EventArgs.Empty);
                 Assert.Equal(Datos, C<TextBox>(F, "texCarpeta").Text);
@@ -118,7 +124,7 @@ namespace Departamentos.Tests
                 List<string> Error = Entorno.Mensajes(() => Entorno.Invoca(F, "btnBaseDatosBd_Click_1", F, EventArgs.Empty));
                 Assert.Contains("already exists", Error[0]);
                 Entorno.Invoca(F, "ComboServer_SelectionChangeCommitted", Servidores, EventArgs.Empty);
-                Assert.Contains("Departamentos", C<ComboBox>(F, "ComboBd").Items.Cast<DataRowView>().Select(r => r[0].ToString()));
+                C<ComboBox>(F, "ComboBd").SelectedValue = "Departamentos";
 
                 C<TabControl>(F, "tabControl1").SelectedIndex = 2;
                 C<Button>(F, "btnGuardarPar").PerformClick();
@@ -128,8 +134,12 @@ namespace Departamentos.Tests
             }
             new ClassInicioSesion().CargaClassParametros();
             Assert.Equal(ClassParametros.ConexionSqlServer, ClassParametros.ConexionDefecto);
+            Assert.Contains("Initial Catalog=Departamentos", ClassParametros.ConexionDefecto);
             ClassBaseDatos Bd = new ClassBaseDatos();
             Assert.True(Bd.SiExisteTabla("Clientes", true));
+            ClassParametros.ConexionSqlServer = new Subruti().ConexionSqlServer(Environment.MachineName, "");
+            Assert.False(Bd.SiExisteTabla("Clientes", true));
+            ClassParametros.ConexionSqlServer = ClassParametros.ConexionDefecto;
             Assert.True(new ClassEdificios { EdCodigo_ = "T", EdNombre_ = "", EdCalle_ = "", EdNumero_ = "", EdComuna_ = "", EdCiudad_ = "", EdRegion_ = "", EdInmobiliaria_ = "", EdContructora_ = "" }.Graba());
         }
 
@@ -172,8 +182,19 @@ namespace Departamentos.Tests
                 Assert.Equal(4, Grilla.Rows.Count);
                 Assert.False(Grilla.Columns["DpCodigo"].Visible);
                 C<TextBox>(Ayuda, "texNombre").Text = "1";
+                Assert.Equal("n2", Grilla.Columns["DpPrecio"].DefaultCellStyle.Format);
                 Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('0'));
                 Assert.Equal(3, Grilla.Rows.Count);
+                C<TextBox>(Ayuda, "texNombre").Text = "10";
+                Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('1'));
+                Assert.Equal(1, Grilla.Rows.Count);
+                // A backspace on "101" leaves "10"; one more leaves "1", too short: the whole list.
+                C<TextBox>(Ayuda, "texNombre").Text = "101";
+                Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('\b'));
+                Assert.Equal(3, Grilla.Rows.Count);
+                C<TextBox>(Ayuda, "texNombre").Text = "10";
+                Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('\b'));
+                Assert.Equal(4, Grilla.Rows.Count);
                 Entorno.Invoca(Ayuda, "dataGridView1_CellClick", Grilla, new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal("102", D.Devuelto);
                 Assert.True(Ayuda.IsDisposed);
