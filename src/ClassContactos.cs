@@ -107,8 +107,8 @@ namespace Departamentos
 
         /// <summary>
         /// Saves the current fields as one row. Returns false if the statement fails; the error is
-        /// shown to the user and the transaction is rolled back. When the default database is not
-        /// Access, nothing is written and true is still returned.
+        /// shown to the user and the transaction is rolled back. In SQL Server the row is written
+        /// through ClassBaseDatos.Graba.
         /// </summary>
         public bool Graba()
         {
@@ -152,6 +152,10 @@ namespace Departamentos
                 // The connection closes on both the success path and the failure path, because the
                 // exception is caught above.
                 cnn.Close();
+            }
+            else
+            {
+                Flag = new ClassBaseDatos().Graba(subr.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             }
             return Flag; 
         }

@@ -2192,6 +2192,7 @@ namespace Departamentos
             texOficina.Text = Dt.Rows[0]["COficina"].ToString().Trim();
             texVilla.Text = Dt.Rows[0]["CVilla"].ToString().Trim();
             comboCiudad.SelectedValue = Dt.Rows[0]["CCiudadCodigo"].ToString();
+            comboCiudad_DropDownClosed(comboCiudad, EventArgs.Empty);
             comboComuna.SelectedValue = Dt.Rows[0]["CComunaCodigo"].ToString();
             texTelefono1.Text = Dt.Rows[0]["CTelefono"].ToString().Trim();
             texTelefono2.Text = Dt.Rows[0]["CTelefono2"].ToString().Trim();
@@ -2315,6 +2316,7 @@ namespace Departamentos
             if (DtContac.Rows.Count>0)
             {
                 texContNombre.Text= DtContac.Rows[0]["ConNombre"].ToString();
+                comboContSucursal.SelectedValue = DtContac.Rows[0]["ConSuc"].ToString();
                 texContCargo.Text= DtContac.Rows[0]["ConCargo"].ToString();
                 texContTel1.Text = DtContac.Rows[0]["ConTelefono1"].ToString();
                 texContTel2.Text = DtContac.Rows[0]["ConTelefono2"].ToString();
@@ -2354,8 +2356,9 @@ namespace Departamentos
                 texSucCalle.Text = Suc.S_SucDt.Rows[0]["SucCalle"].ToString();
                 texSucNumero.Text = Suc.S_SucDt.Rows[0]["SucNumero"].ToString();
                 texSucOficina.Text = Suc.S_SucDt.Rows[0]["SucOficina"].ToString();
-                comboSucComuna.SelectedValue = Suc.S_SucDt.Rows[0]["SucComunaCodigo"].ToString();
                 comboSucCiudad.SelectedValue = Suc.S_SucDt.Rows[0]["SucCiudadCodigo"].ToString();
+                comboSucCiudad_DropDownClosed(comboSucCiudad, EventArgs.Empty);
+                comboSucComuna.SelectedValue = Suc.S_SucDt.Rows[0]["SucComunaCodigo"].ToString();
                 texSucEncargado.Text = Suc.S_SucDt.Rows[0]["SucEncargadoCompra"].ToString();
                 texSucTelef1.Text = Suc.S_SucDt.Rows[0]["SucEncargadoCTelefono"].ToString();
                 texSucCelular.Text = Suc.S_SucDt.Rows[0]["SucEncargadoCCelular"].ToString();
@@ -2364,10 +2367,19 @@ namespace Departamentos
         }
     }
 
+    /// <summary>
+    /// Deletes the contact named on screen for the RUT on screen, then lists the contacts again.
+    /// </summary>
     private void btnContEliminar_Click(object sender, EventArgs e)
     {
+        Contactos.C_ConRut = Convert.ToInt32(texRut.Text);
+        Contactos.C_ConNombre = texContNombre.Text;
         if (Contactos.EliminaContacto())
+        {
             LimpiaYLlenaContactos(true);
+            Contactos.RecuperaContactos();
+            dataGridContactos.DataSource = Contactos.C_DtContactos;
+        }
     }
 
     private void dataGridContactos_CellClick(object sender, DataGridViewCellEventArgs e)

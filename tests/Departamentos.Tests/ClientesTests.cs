@@ -84,7 +84,9 @@ namespace Departamentos.Tests
                 Assert.Equal("Vina", Dr["CComunaNombre"]);
                 Assert.Equal("3", Dr["CFpago"]);
 
+                // Loaded after another city's comunas were listed.
                 C<ComboBox>(F, "comboCiudad").SelectedValue = "C1";
+                Entorno.Invoca(F, "comboCiudad_DropDownClosed", F, EventArgs.Empty);
                 Assert.Empty(Carga(F, "12345678", "5"));
                 Assert.Equal("ACME", C<TextBox>(F, "texNombre").Text);
                 Assert.True(C<RadioButton>(F, "radioProveed").Checked);
@@ -96,6 +98,7 @@ namespace Departamentos.Tests
                 Assert.Equal("Dia 5", C<ComboBox>(F, "comboFechPago").Text);
                 Assert.Equal("Tarde", C<ComboBox>(F, "comboHorPago").Text);
                 Assert.True(C<CheckBox>(F, "checkCobSuc").Checked);
+                Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnGrabar")));
             }
         }
 
@@ -168,9 +171,12 @@ namespace Departamentos.Tests
 
                 C<TextBox>(F, "texSucNombre").Text = "";
                 C<ComboBox>(F, "comboSucCiudad").SelectedValue = "C1";
+                Entorno.Invoca(F, "comboSucCiudad_DropDownClosed", F, EventArgs.Empty);
                 Entorno.Invoca(F, "dataGridView1_CellClick", Grilla, new DataGridViewCellEventArgs(0, 0));
                 Assert.Equal("Casa Matriz", C<TextBox>(F, "texSucNombre").Text);
                 Assert.Equal("C2", C<ComboBox>(F, "comboSucCiudad").SelectedValue);
+                Assert.Equal("M3", C<ComboBox>(F, "comboSucComuna").SelectedValue);
+                Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnSucGrabar")));
                 C<TextBox>(F, "texSucCodigo").Text = "S1";
                 Entorno.Invoca(F, "texSucCodigo_Leave", F, EventArgs.Empty);
                 Assert.Equal("Casa Matriz", C<TextBox>(F, "texSucNombre").Text);
@@ -185,25 +191,56 @@ namespace Departamentos.Tests
                 // Entering the tab before any client is loaded does not fail.
                 Entorno.Invoca(F, "tabContactos_Enter", F, EventArgs.Empty);
                 Carga(F, "12345678", "5");
+                Entorno.Graba("INSERT INTO Sucursal (SucRut, SucCodigo, SucNombre) VALUES (12345678, 'S1', 'Casa Matriz')");
+                Entorno.Graba("INSERT INTO Sucursal (SucRut, SucCodigo, SucNombre) VALUES (12345678, 'S2', 'Bodega')");
+                TabPage Pagina = C<TabPage>(F, "tabContactos");
+                ((TabControl)Pagina.Parent).SelectedTab = Pagina;
                 Entorno.Invoca(F, "tabContactos_Enter", F, EventArgs.Empty);
-                foreach (string Nombre in new[] { "Ana", "Luis" })
+                ComboBox Sucursal = C<ComboBox>(F, "comboContSucursal");
+                foreach (string[] Contacto in new[] { new[] { "Ana", "S2" }, new[] { "Luis", "S1" } })
                 {
-                    C<TextBox>(F, "texContNombre").Text = Nombre;
+                    C<TextBox>(F, "texContNombre").Text = Contacto[0];
                     C<TextBox>(F, "texContCargo").Text = "Compras";
+                    Sucursal.SelectedValue = Contacto[1];
                     Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnContGrabar")));
                 }
                 DataGridView Grilla = C<DataGridView>(F, "dataGridContactos");
                 Assert.Equal(2, Grilla.Rows.Count);
                 Entorno.Invoca(F, "dataGridContactos_CellClick_1", Grilla, new DataGridViewCellEventArgs(0, 0));
                 Assert.Equal("Compras", C<TextBox>(F, "texContCargo").Text.Trim());
-                string Borrado = C<TextBox>(F, "texContNombre").Text.Trim();
+                Assert.Equal("S2", Sucursal.SelectedValue);
+                C<TextBox>(F, "texContCargo").Text = "Gerente";
+                Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnContGrabar")));
+                DataTable Ana = new ClassBaseDatos().TablaConFiltro("Contactos", "SELECT * FROM Contactos WHERE ConNombre='Ana'");
+                Assert.Equal("S2", Ana.Rows[0]["ConSuc"].ToString().Trim());
 
+                // With the boxes empty after a save, Eliminar deletes nothing.
+                Assert.Empty(Entorno.Mensajes(() => Clic(F, "btnContEliminar")));
+                Entorno.Invoca(F, "dataGridContactos_CellClick_1", Grilla, new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal(new[] { "registro eliminado" }, Entorno.Mensajes(() => Clic(F, "btnContEliminar")));
-                // A second delete of the same contact leaves the others.
-                Entorno.Mensajes(() => Clic(F, "btnContEliminar"));
+                Assert.Single(Grilla.Rows);
                 DataTable Quedan = new ClassBaseDatos().TablaConFiltro("Contactos", "SELECT * FROM Contactos");
                 Assert.Single(Quedan.Rows);
-                Assert.NotEqual(Borrado, Quedan.Rows[0]["ConNombre"].ToString().Trim());
+                Assert.Equal("Ana", Quedan.Rows[0]["ConNombre"].ToString().Trim());
+            }
+        }
+
+        [Fact]
+        public void ContactosEnSqlServer()
+        {
+            using (FormClientesProveed F = Pantalla("SqlServer"))
+            {
+                Carga(F, "12345678", "5");
+                Entorno.Invoca(F, "tabContactos_Enter", F, EventArgs.Empty);
+                C<TextBox>(F, "texContNombre").Text = "Ana";
+                C<TextBox>(F, "texContCargo").Text = "Compras";
+                Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnContGrabar")));
+                Entorno.Invoca(F, "dataGridContactos_CellClick_1", C<DataGridView>(F, "dataGridContactos"), new DataGridViewCellEventArgs(0, 0));
+                C<TextBox>(F, "texContCargo").Text = "Gerente";
+                Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnContGrabar")));
+                DataTable Dt = new ClassBaseDatos().TablaConFiltro("Contactos", "SELECT * FROM Contactos");
+                Assert.Single(Dt.Rows);
+                Assert.Equal("Gerente", Dt.Rows[0]["ConCargo"].ToString().Trim());
             }
         }
 
