@@ -183,7 +183,9 @@ namespace Departamentos
         }
         private void TotCotizacion()
         {
-            TotCotiz = Convert.ToDouble( Dtlineas.Compute("sum( DpPrecio )", ""));
+            // A quote with no lines totals 0.
+            object Suma = Dtlineas.Compute("sum( DpPrecio )", "");
+            TotCotiz = Suma == DBNull.Value ? 0 : Convert.ToDouble(Suma);
         }
         private string ExisteRegistro(bool cotiz)
         {

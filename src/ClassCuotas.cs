@@ -229,8 +229,7 @@ namespace Departamentos
 
         /// <summary>
         /// The first row is read into the fields. Every date column must hold a parsable value, or
-        /// Convert.ToDateTime throws. CuValorPesoPago is not read back, so its field keeps its
-        /// previous value.
+        /// Convert.ToDateTime throws.
         /// </summary>
         public void LlenaClase(DataTable Dt)
         {
@@ -244,6 +243,7 @@ namespace Departamentos
                 CuValorUf = Convert.ToDouble(Dt.Rows[0]["CuValorUf"].ToString());
                 CuValorPeso = Convert.ToInt64(Dt.Rows[0]["CuValorPeso"].ToString());
                 CuValorUfPago = Convert.ToDouble(Dt.Rows[0]["CuValorUfPago"].ToString());
+                CuValorPesoPago = Convert.ToInt64(Dt.Rows[0]["CuValorPesoPago"].ToString());
                 CuUfProm = Convert.ToDouble(Dt.Rows[0]["CuUfProm"].ToString());
                 CuUfPago = Convert.ToDouble(Dt.Rows[0]["CuUfPago"].ToString());
                 CuCompContTipo = Convert.ToInt32(Dt.Rows[0]["CuCompContTipo"].ToString());

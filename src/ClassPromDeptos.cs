@@ -88,8 +88,8 @@ namespace Departamentos
         }
 
         /// <summary>
-        /// Decides between insert and update by looking for an existing row with the same promise,
-        /// type and unit, so saving twice updates rather than duplicates.
+        /// Decides between insert and update by looking for an existing row with the same building,
+        /// promise, type and unit, so saving twice updates rather than duplicates.
         /// </summary>
         public bool Graba()
         {
@@ -156,7 +156,7 @@ namespace Departamentos
 
         /// <summary>
         /// Sets InsUpd and Were as a side effect, and Graba reads them right after; an update keeps
-        /// the full three-part key as its filter, an insert has none.
+        /// the full key (building, promise, type, unit) as its filter, an insert has none.
         /// </summary>
         string ExisteRegistro()
         {
@@ -192,7 +192,7 @@ namespace Departamentos
             {
 
                 case "promesa":
-                    Sql.Append("PrNro='" + Escapa(PrNro) + "'");
+                    Sql.Append("PrEdificio='" + Escapa(PrEdificio) + "' and PrNro='" + Escapa(PrNro) + "'");
                     break;
 
                 case "Edificio":
@@ -202,7 +202,7 @@ namespace Departamentos
                 case "uno":
                     // PrTipo is numeric and goes in unquoted; PrNroDp is trimmed here but saved
                     // untrimmed by ISqlStr, so a padded unit number still matches its row.
-                    Sql.Append("PrNro='" + Escapa(PrNro) + "' and PrTipo=" +
+                    Sql.Append("PrEdificio='" + Escapa(PrEdificio) + "' and PrNro='" + Escapa(PrNro) + "' and PrTipo=" +
                             PrTipo);
                     Sql.Append(" and PrNroDp='" + Escapa(PrNroDp.Trim()) + "'");
                     break;
@@ -213,7 +213,7 @@ namespace Departamentos
 
 
         /// <summary>
-        /// Deletes the single unit row identified by promise, type and unit.
+        /// Deletes the single unit row identified by building, promise, type and unit.
         /// </summary>
         public bool Elimina()
         {

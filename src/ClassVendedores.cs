@@ -271,8 +271,7 @@ namespace Departamentos
             return Salida;
         }
         /// <summary>
-        /// Loads the first row only, and PerCliente, PerEmpresa, Rut, Nacionalidad and NacionalNomb
-        /// are not read from it. A null FNacim, Sexo or PorcComis makes the Convert calls throw.
+        /// Loads the first row only, and Rut is not read from it. A null FNacim, Sexo or PorcComis makes the Convert calls throw.
         /// </summary>
         public void LlenaClase(DataTable Dt)
         {
@@ -292,6 +291,10 @@ namespace Departamentos
                 ComunaCod = Dt.Rows[0]["ComunaCod"].ToString();
                 CiudadCod = Dt.Rows[0]["CiudadCod"].ToString();
                 PorcComis = Convert.ToDouble(Dt.Rows[0]["PorcComis"].ToString());
+                PerCliente = Convert.ToInt32(Dt.Rows[0]["PerCliente"].ToString());
+                PerEmpresa = Convert.ToInt32(Dt.Rows[0]["PerEmpresa"].ToString());
+                Nacionalidad = Convert.ToBoolean(Dt.Rows[0]["Nacionalidad"]);
+                NacionalNomb = Dt.Rows[0]["NacionalNomb"].ToString();
             }
             else
             {

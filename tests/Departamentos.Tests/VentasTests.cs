@@ -94,6 +94,12 @@ namespace Departamentos.Tests
             U.Dtu_.Columns.Add("PrTipo"); U.Dtu_.Columns.Add("PrNroDp"); U.Dtu_.Columns.Add("PrPrecio");
             U.Dtu_.Rows.Add("1", "101", "3000"); U.Dtu_.Rows.Add("2", "E1", "300.5");
             Assert.True(U.GrabaVenta());
+            // The same promise number in another building is another promise.
+            ClassPromDeptos B = new ClassPromDeptos { PrNro_ = "7", PrEdificio_ = "TORRE-B", PrComprador_ = 6, Dtu_ = U.Dtu_.Clone() };
+            B.Dtu_.Rows.Add("1", "101", "2000");
+            Assert.True(B.GrabaVenta());
+            B.Recupera();
+            Assert.Equal(2000, B.TotVenta());
             U.Recupera();
             Assert.Equal(3300.5, U.TotVenta());
             Assert.True(U.Elimina());
@@ -122,6 +128,10 @@ namespace Departamentos.Tests
             Assert.True(C.Elimina(false));
             C.RecuperaDtlineas();
             Assert.Single(C.DtLin.Rows);
+            C.DpNumero_ = "101";
+            Assert.True(C.Elimina(false));
+            C.RecuperaDtlineas();
+            Assert.Equal(0, C.TotCotiz_);
             Assert.True(C.Elimina(true));
             Assert.False(L.ExisteCotiz());
         }
@@ -130,13 +140,19 @@ namespace Departamentos.Tests
         public void Vendedores()
         {
             Entorno.Nuevo("Access");
-            ClassVendedores V = new ClassVendedores { Rut_ = 11111111, Dv_ = "1", Nombres_ = "Ana", ApPat_ = "Rojas", FNacim_ = new DateTime(1990, 5, 20), PorcComis_ = 1.5 };
+            ClassVendedores V = new ClassVendedores { Rut_ = 11111111, Dv_ = "1", Nombres_ = "Ana", ApPat_ = "Rojas", FNacim_ = new DateTime(1990, 5, 20), PorcComis_ = 1.5, PerCliente_ = 2, PerEmpresa_ = 3, Nacionalidad_ = false, NacionalNomb_ = "Peruana" };
             Assert.True(V.Graba());
             ClassVendedores L = new ClassVendedores { Rut_ = 11111111 };
             L.Recupera();
             Assert.Equal("Ana", L.Nombres_);
             Assert.Equal(new DateTime(1990, 5, 20), L.FNacim_);
             Assert.Equal(1.5, L.PorcComis_);
+            // A load, a change and a save keep the other fields.
+            L.PorcComis_ = 2;
+            Assert.True(L.Graba());
+            L = new ClassVendedores { Rut_ = 11111111 };
+            L.Recupera();
+            Assert.Equal(new object[] { 2.0, 2, 3, false, "Peruana" }, new object[] { L.PorcComis_, L.PerCliente_, L.PerEmpresa_, L.Nacionalidad_, L.NacionalNomb_ });
             Assert.Single(L.RecuperaTabla().Rows);
             Assert.Equal(5, L.MuestraParaDatag().Columns.Count);
             Assert.True(L.Elimina());
@@ -169,7 +185,7 @@ namespace Departamentos.Tests
             foreach (string Col in new[] { "CuNroCuota", "CuFechaV", "CuValorUf", "CuValorPeso" }) Plan.Columns.Add(Col);
             for (int N = 1; N <= 3; N++) Plan.Rows.Add(N, new DateTime(2024, N, 5), 10.5 * N, 370000 * N);
             DateTime Dia = new DateTime(2024, 1, 1);
-            ClassCuotas C = new ClassCuotas { CuEdificio_ = "TORRE-A", CuPromesaNro_ = "7", CuFecha_ = Dia, CuFechaP_ = Dia, CuCompContFecha_ = Dia, Dtp_ = Plan };
+            ClassCuotas C = new ClassCuotas { CuEdificio_ = "TORRE-A", CuPromesaNro_ = "7", CuFecha_ = Dia, CuFechaP_ = Dia, CuCompContFecha_ = Dia, CuValorPesoPago_ = 1519060, Dtp_ = Plan };
             Assert.True(C.GrabaCuotas());
             C.RecuperaCuotasProm();
             Assert.Equal(3, C.Dtp_.Rows.Count);
@@ -178,6 +194,12 @@ namespace Departamentos.Tests
             ClassCuotas Una = new ClassCuotas { CuEdificio_ = "TORRE-A", CuPromesaNro_ = "7", CuNroCuota_ = 2 };
             Una.Recupera();
             Assert.Equal(new DateTime(2024, 2, 5), Una.CuFechaV_);
+            // A load, a change and a save keep the pesos paid.
+            Una.CuUfPago_ = 5;
+            Assert.True(Una.Graba());
+            Una = new ClassCuotas { CuEdificio_ = "TORRE-A", CuPromesaNro_ = "7", CuNroCuota_ = 2 };
+            Una.Recupera();
+            Assert.Equal(new object[] { 5.0, 1519060L }, new object[] { Una.CuUfPago_, Una.CuValorPesoPago_ });
             Assert.True(Una.Elimina());
             C.RecuperaCuotasProm();
             Assert.Equal(2, C.Dtp_.Rows.Count);
