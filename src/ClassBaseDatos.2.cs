@@ -298,7 +298,7 @@ namespace Departamentos
             }
             else if (ClassParametros.BaseDatosDefecto == TipoBd.Access.ToString())
             {
-                OleDbDataAdapter dataAdapter = new OleDbDataAdapter(Sql.ToString(), ClassParametros.ConexionSisconta);
+                OleDbDataAdapter dataAdapter = new OleDbDataAdapter(Sql.ToString(), ClassParametros.ConexionDefecto);
                 dataAdapter.Fill(Dt);
             }
         }
@@ -518,9 +518,20 @@ namespace Departamentos
                 case "ISAPRE": sq.Append("ISNOMBRE FROM " + Tabla);
                     sq.Append(" WHERE ISCODIGO=@Busqueda"); break;
             }
-            SqlOficina.SelectCommand.CommandText = sq.ToString();
-            SqlOficina.SelectCommand.Parameters.AddWithValue("@Busqueda", (object)Busqueda ?? DBNull.Value);
-            var DtOficina = new DataTable(); SqlOficina.Fill(DtOficina);
+            var DtOficina = new DataTable();
+            if (ClassParametros.BaseDatosDefecto == TipoBd.Access.ToString())
+            {
+                // Jet binds the value by position.
+                var AccOficina = new OleDbDataAdapter(sq.ToString().Replace("@Busqueda", "?"), ClassParametros.ConexionDefecto);
+                AccOficina.SelectCommand.Parameters.AddWithValue("@Busqueda", (object)Busqueda ?? DBNull.Value);
+                AccOficina.Fill(DtOficina);
+            }
+            else
+            {
+                SqlOficina.SelectCommand.CommandText = sq.ToString();
+                SqlOficina.SelectCommand.Parameters.AddWithValue("@Busqueda", (object)Busqueda ?? DBNull.Value);
+                SqlOficina.Fill(DtOficina);
+            }
             if (DtOficina.Rows.Count > 0)
             {
                 if (Tabla == "MAEP_10")

@@ -285,6 +285,7 @@ namespace Departamentos
                 if (CcDt.Rows.Count > 0)
                 {
                     CcNombre = CcDt.Rows[0]["CcNombre"].ToString();
+                    CcFamCodigo = Convert.ToInt32(CcDt.Rows[0]["CcFamCodigo"].ToString());
                     // Reset first, because TryParse leaves false on unreadable text, so an empty
                     // or null column reads as open.
                     CcCierre = false;
@@ -295,20 +296,20 @@ namespace Departamentos
             }
             else if (Tabla == Tablas.CentroFamilia.ToString())
             {
-                if (CcFDt.Rows.Count > 0)
+                if (CcDt.Rows.Count > 0)
                 {
                     // Only the family and group fields are read back from a family row.
                     // CcGranFamCodigo is left as it was.
-                    CcFamCodigo = Convert.ToInt32(CcFDt.Rows[0]["CcFamCodigo"].ToString());
-                    CcFamNombre = CcFDt.Rows[0]["CcFamNombre"].ToString();
+                    CcFamCodigo = Convert.ToInt32(CcDt.Rows[0]["CcFamCodigo"].ToString());
+                    CcFamNombre = CcDt.Rows[0]["CcFamNombre"].ToString();
                 }
             }
             else if (Tabla == Tablas.CentroGranFam.ToString())
             {
-                if (CcGDt.Rows.Count > 0)
+                if (CcDt.Rows.Count > 0)
                 {
-                    CcGranFamCodigo = Convert.ToInt32(CcGDt.Rows[0]["CcGranFamCodigo"].ToString());
-                    CcGranFamNombre = CcGDt.Rows[0]["CcGranFamNombre"].ToString();
+                    CcGranFamCodigo = Convert.ToInt32(CcDt.Rows[0]["CcGranFamCodigo"].ToString());
+                    CcGranFamNombre = CcDt.Rows[0]["CcGranFamNombre"].ToString();
                 }
             }
         }

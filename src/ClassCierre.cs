@@ -77,8 +77,7 @@ namespace Departamentos
             if (Fila.Length > 0)
                 EsAnual = AnualModulos(Fila[0]["DES"].ToString().Trim());
             //consideramos la bandera nuevamente
-            if (EsAnual)
-                CieEsAnual = true;
+            CieEsAnual = EsAnual;
             StringBuilder Sb = new StringBuilder(" where CieEmpresa=" + CieEmpresa);
             Sb.Append(" and CieAño=" + CieAño);
             // The month filter is dropped only when both the whole year is requested and the

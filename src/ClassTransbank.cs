@@ -234,14 +234,13 @@ namespace Departamentos
             return Dt;
         }
         /// <summary>
-        /// Copies only five of the account columns from row Reg; the other account fields are left
-        /// as they were. With no rows all five become 0. A non-numeric cell also parses to 0. A Reg
+        /// Copies the eight account columns from row Reg. With no rows all eight become 0. A non-numeric cell also parses to 0. A Reg
         /// past the last row throws.
         /// </summary>
         public void Llenaclase(DataTable Dt,int Reg)
         {
             ClassBaseDatos Bd = new ClassBaseDatos();
-            int[] Vt = new int[5];
+            int[] Vt = new int[8];
             if (Dt.Rows.Count > 0)
             {
                 int.TryParse(Dt.Rows[Reg]["TbCtaEfec"].ToString(), out Vt[0]);
@@ -249,12 +248,18 @@ namespace Departamentos
                 int.TryParse(Dt.Rows[Reg]["TbCtaTdebito"].ToString(), out Vt[2]);
                 int.TryParse(Dt.Rows[Reg]["TbCtaTcredito"].ToString(), out Vt[3]);
                 int.TryParse(Dt.Rows[Reg]["TbCtaTComision"].ToString(), out Vt[4]);
+                int.TryParse(Dt.Rows[Reg]["TbCtaCredito"].ToString(), out Vt[5]);
+                int.TryParse(Dt.Rows[Reg]["TbCtaClieFact"].ToString(), out Vt[6]);
+                int.TryParse(Dt.Rows[Reg]["TbCtaClieBole"].ToString(), out Vt[7]);
             }
             TbCtaEfec = Vt[0];
             TbCtaBco = Vt[1];
             TbCtaTdebito = Vt[2];
             TbCtaTcredito = Vt[3];
             TbCtaTComision = Vt[4];
+            TbCtaCredito = Vt[5];
+            TbCtaClieFact = Vt[6];
+            TbCtaClieBole = Vt[7];
         }
     }
 }

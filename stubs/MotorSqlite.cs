@@ -210,6 +210,7 @@ namespace MotorSqlite
             Partes.Add(Actual.ToString()); Literal.Add(false);
 
             string Limite = null;
+            bool Ddl = Regex.IsMatch(Sql, @"^\s*(CREATE|ALTER)\s+TABLE\b", RegexOptions.IgnoreCase);
             for (int P = 0; P < Partes.Count; P++)
             {
                 if (Literal[P]) continue;
@@ -231,6 +232,11 @@ namespace MotorSqlite
                     T = Regex.Replace(T, @"\bSUBSTRING\s*\(", "substr(", RegexOptions.IgnoreCase);
                     T = Regex.Replace(T, @"\bSTR\s*\(", "str_sql(", RegexOptions.IgnoreCase);
                 }
+                // Both engines compare and sort text without regard to case: text columns, and
+                // each ORDER BY term (a term such as RTRIM(x) AS x has no column's collation).
+                if (Ddl) T = Regex.Replace(T, @"\b((VAR)?CHAR\s*\(\s*\d+\s*\)|(LONGCHAR|TEXT)\b)", "$1 COLLATE NOCASE", RegexOptions.IgnoreCase);
+                T = Regex.Replace(T, @"\bORDER\s+BY\s+(.+)$", M => "ORDER BY " + string.Join(", ", Columnas(M.Groups[1].Value).Select(Termino =>
+                    Regex.Replace(Termino, @"^(.*?)(\s+(ASC|DESC))?\s*;?$", "$1 COLLATE NOCASE$2", RegexOptions.IgnoreCase | RegexOptions.Singleline))), RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 // Both engines join text with +; SQLite adds numbers with it, so a + beside a
                 // text literal becomes ||.
                 if (P + 1 < Partes.Count && Literal[P + 1]) T = Regex.Replace(T, @"\+\s*$", "||");
@@ -279,6 +285,7 @@ namespace MotorSqlite
             SqliteFunction.RegisterFunction(typeof(StrJet));
             SqliteFunction.RegisterFunction(typeof(IntJet));
             SqliteFunction.RegisterFunction(typeof(StrSql));
+            SqliteFunction.RegisterFunction(typeof(Como));
             Registradas = true;
         }
 
@@ -345,6 +352,23 @@ namespace MotorSqlite
             int Decimales = args.Length > 2 ? Convert.ToInt32(args[2]) : 0;
             string T = Math.Round(Funciones.ANumero(args[0]), Decimales, MidpointRounding.AwayFromZero).ToString("F" + Decimales, System.Globalization.CultureInfo.InvariantCulture);
             return T.Length > Largo ? new string('*', Largo) : T.PadLeft(Largo);
+        }
+    }
+
+    /// <summary>
+    /// X LIKE Y (SQLite calls like(Y, X)) as both engines see it: a whole number is its digits
+    /// ("15", where SQLite's REAL gives "15.0"), % and _ are the wildcards, case is ignored.
+    /// </summary>
+    [SqliteFunction(Name = "like", Arguments = 2, FuncType = FunctionType.Scalar)]
+    public class Como : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            if (args[0] is DBNull || args[1] is DBNull) return DBNull.Value;
+            object V = args[1];
+            string Texto = V is double && (double)V == Math.Floor((double)V) ? ((long)(double)V).ToString() : Convert.ToString(V, System.Globalization.CultureInfo.InvariantCulture);
+            string Patron = "^" + Regex.Escape(args[0].ToString()).Replace("%", ".*").Replace("_", ".") + "$";
+            return Regex.IsMatch(Texto, Patron, RegexOptions.IgnoreCase | RegexOptions.Singleline) ? 1 : 0;
         }
     }
 }
