@@ -362,9 +362,9 @@ namespace Departamentos {
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
             }
+            // ComboBd lists the new database, and the server list and saved settings are reloaded.
+            ComboBd.DataSource = objCon.GetSchema("databases");
             objCon.Close();
-            // The server list and saved settings are reloaded so the new database shows up in
-            // ComboBd.
             LlenaCombo();
 
         }

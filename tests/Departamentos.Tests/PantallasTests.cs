@@ -123,7 +123,6 @@ namespace Departamentos.Tests
                 Assert.Equal(new[] { "EXITO" }, Entorno.Mensajes(() => Entorno.Invoca(F, "btnBaseDatosBd_Click_1", F, EventArgs.Empty)));
                 List<string> Error = Entorno.Mensajes(() => Entorno.Invoca(F, "btnBaseDatosBd_Click_1", F, EventArgs.Empty));
                 Assert.Contains("already exists", Error[0]);
-                Entorno.Invoca(F, "ComboServer_SelectionChangeCommitted", Servidores, EventArgs.Empty);
                 C<ComboBox>(F, "ComboBd").SelectedValue = "Departamentos";
 
                 C<TabControl>(F, "tabControl1").SelectedIndex = 2;
