@@ -44,8 +44,7 @@ namespace Departamentos
         private void texRut_KeyPress(object sender, KeyPressEventArgs e)
             {
             CualBusca = CualFiltro.Rut.ToString();
-            // The text as it will be after the key: a backspace drops the last character.
-            string Filtro = e.KeyChar == '\b' ? texRut.Text.Trim().Substring(0, Math.Max(texRut.Text.Trim().Length - 1, 0)) : texRut.Text.Trim() + e.KeyChar.ToString();
+            string Filtro = new Subruti().TextoTrasTecla(texRut.Text, e.KeyChar);
             MuestraClientes(Filtro);
             }
 
@@ -160,7 +159,7 @@ namespace Departamentos
             CualBusca = CualFiltro.Nombre.ToString();
             // Text does not yet include the key at KeyPress time: it is appended, and a backspace
             // drops the last character.
-            string Filtro = e.KeyChar == '\b' ? texNombre.Text.Trim().Substring(0, Math.Max(texNombre.Text.Trim().Length - 1, 0)) : texNombre.Text.Trim() + e.KeyChar.ToString();
+            string Filtro = new Subruti().TextoTrasTecla(texNombre.Text, e.KeyChar);
             CultureInfo MiCultura = new CultureInfo("es-CL", false);
             TextInfo Proceso = MiCultura.TextInfo;
             Filtro = Proceso.ToUpper(Filtro);

@@ -100,8 +100,7 @@ namespace Departamentos
         private void texNombre_KeyPress(object sender, KeyPressEventArgs e)
             {
             CualBusca = CualFiltro.Nombre.ToString();
-            // The text as it will be after the key: a backspace drops the last character.
-            string Filtro = e.KeyChar == '\b' ? texNombre.Text.Trim().Substring(0, Math.Max(texNombre.Text.Trim().Length - 1, 0)) : texNombre.Text.Trim() + e.KeyChar.ToString();
+            string Filtro = new Subruti().TextoTrasTecla(texNombre.Text, e.KeyChar);
             CultureInfo MiCultura = new CultureInfo("es-CL", false);
             TextInfo Proceso = MiCultura.TextInfo;
             // Uppercased with Chilean culture rules before filtering.

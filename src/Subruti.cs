@@ -43,6 +43,17 @@ namespace Departamentos
         }
 
         /// <summary>
+        /// The trimmed text of a box as it will be after the key of a KeyPress, which fires before
+        /// the key reaches Text: the key appended, or with a backspace the last character dropped.
+        /// </summary>
+        public string TextoTrasTecla(string Texto, char Tecla)
+        {
+            Texto = Texto.Trim();
+            if (Tecla == '\b') return Texto.Substring(0, Math.Max(Texto.Length - 1, 0));
+            return Texto + Tecla.ToString();
+        }
+
+        /// <summary>
         /// yyyyMMdd when SqlServer is true, otherwise as ConvfechaAno(Fecha).
         /// </summary>
         public string ConvfechaAno(DateTime Fecha, bool SqlServer)
