@@ -151,6 +151,7 @@ namespace Departamentos
                     {
                         SB.Append("DATETIME");
                         if (Campos[Registro, 3] == "NO") SB.Append(" NOT NULL");
+                        SB.Append(" DEFAULT (0) ");
                     }
                     else SB.Append("DATE");
                     break;
@@ -176,6 +177,7 @@ namespace Departamentos
                     {
                         SB.Append("FLOAT ");
                         if (Campos[Registro, 3] == "NO") SB.Append(" NOT NULL");
+                        SB.Append(" DEFAULT (0) ");
                     }
                     else SB.Append(" DOUBLE DEFAULT 0");
                     break;
@@ -184,13 +186,14 @@ namespace Departamentos
                     {
                         SB.Append("BIT ");
                         if (Campos[Registro, 3] == "NO") SB.Append(" NOT NULL");
+                        SB.Append(" DEFAULT (0) ");
                     }
                     else SB.Append(" BIT ");
                     break;
                 case "FOTO":
                     if (SqlServer)
                     {
-                        SB.Append("VARBINARY ");
+                        SB.Append("VARBINARY(MAX) ");
                         if (Campos[Registro, 3] == "NO") SB.Append(" NOT NULL");
                     }
                     else SB.Append(" OLEOBJECT ");
@@ -246,6 +249,7 @@ namespace Departamentos
                 OleDbConnection conection = new OleDbConnection(ClassParametros.BaseDatosConexion);
                 conection.Open();
                 Dt = conection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+                conection.Close();
             }
             return Dt;
         }

@@ -403,7 +403,7 @@ namespace Departamentos
                         if (Filtro.Trim().Length > 0)
                         {
                             Wh.Append("PCTCODI>0 AND ");
-                            Wh.Append(DevStr("Subst", AuxTipo, "PCTCODI") + "),5,3)<>'000' AND ");
+                            Wh.Append(DevStr("Subst", AuxTipo, "PCTCODI") + ")),5,3)<>'000' AND ");
                             Wh.Append(CamposA[0] + " LIKE '%" + FiltroLike + "%'");
                         }
                         Wh.Append(" ORDER BY PCTCODI");
@@ -477,6 +477,18 @@ namespace Departamentos
                 if (TablaC == Tablas.CentroGranFam.ToString())
                 {
                     Campos = "CcGranFamCodigo,CcGranFamNombre ";
+                }
+                else if (TablaC == Tablas.PLCUENT.ToString())
+                {
+                    Campos = "PCTCODI,PCTNOMB";
+                }
+                else if (TablaC == Tablas.Clientes.ToString())
+                {
+                    Campos = "CRut,CDv,CNombreRs,CApPaterno,CApMaterno";
+                }
+                else if (TablaC == Tablas.Empresas.ToString())
+                {
+                    Campos = "EmRut,EmDv,EmNombreRs,EmApPaterno,EmpMaterno";
                 }
                 else
                 {
@@ -629,6 +641,7 @@ namespace Departamentos
                 Dt.Columns.Add("C" + i.ToString().Trim(), typeof(System.String));
             }
             string[] Datos = new string[1] { "" };
+            sr.Close();
             sr = new StreamReader(archivo);
             while (!sr.EndOfStream)
             {
@@ -641,6 +654,7 @@ namespace Departamentos
                 }
                 Dt.Rows.Add(Dr);
             }
+            sr.Close();
             return Dt;
         }
         public int Folio(string Tabla, string Campo)

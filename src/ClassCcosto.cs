@@ -21,14 +21,14 @@ namespace Departamentos
         /// </summary>
         private string Tabla = Tablas.CentroCosto.ToString();
         private int CcCodigo;
-        private string CcNombre;
+        private string CcNombre = "";
         private bool CcCierre;
-        private string CcEncargado;
-        private string CcCorreo;
+        private string CcEncargado = "";
+        private string CcCorreo = "";
         private int CcFamCodigo;
-        private string CcFamNombre;
+        private string CcFamNombre = "";
         private int CcGranFamCodigo;
-        private string CcGranFamNombre;
+        private string CcGranFamNombre = "";
         private DataTable CcCDt;
         private DataTable CcFDt;
         private DataTable CcGDt;
@@ -151,8 +151,7 @@ namespace Departamentos
             // when the key already exists and INSERT with no filter otherwise.
             ExisteRegistro();
             ClassBaseDatos Cbd = new ClassBaseDatos();
-            // ISqlStr calls ToString on the name fields, so they must be set before saving. A null
-            // name throws here.
+            // ISqlStr calls ToString on the name fields, which start empty.
             Grabado = Cbd.Graba(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             return Grabado;
         }
@@ -246,8 +245,8 @@ namespace Departamentos
             Subruti Sb = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere();
-            // This statement is built but never used. The delete itself goes through
-            // EliminaRegistro with the key filter alone.
+            // This statement is built but never used; the name fields start empty, so it builds with
+            // only the code set. The delete itself goes through EliminaRegistro with the key filter alone.
             System.Text.StringBuilder Sql = new System.Text.StringBuilder(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos Cbd = new ClassBaseDatos();
             if (!Cbd.EliminaRegistro(Tabla, Were))

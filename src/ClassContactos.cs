@@ -14,15 +14,15 @@ namespace Departamentos
     public class ClassContactos
     {
         private int ConRut;
-        private string ConSuc;
-        private string ConNombre;
-        private string ConCargo;
-        private string ConTelefono1;
-        private string ConTelefono2;
-        private string ConCelular1;
-        private string ConCelular2;
-        private string ConCorreo1;
-        private string ConCorreo2;
+        private string ConSuc = "";
+        private string ConNombre = "";
+        private string ConCargo = "";
+        private string ConTelefono1 = "";
+        private string ConTelefono2 = "";
+        private string ConCelular1 = "";
+        private string ConCelular2 = "";
+        private string ConCorreo1 = "";
+        private string ConCorreo2 = "";
         /// <summary>
         /// WHERE clause used by the next update or delete. It is empty after a lookup that found no
         /// matching row, and it is refreshed by every call to ExisteRegistro.
@@ -160,15 +160,14 @@ namespace Departamentos
             return Flag; 
         }
         /// <summary>
-        /// Builds the name, value and type rows that SqlGraba consumes, one row per column.
-        /// ConCelular2 is not included, so its stored value is never written from here. Every
-        /// string field must be non-null, or ToString throws.
+        /// Builds the name, value and type rows that SqlGraba consumes, one row per column. The
+        /// string fields start empty; a field set to null makes ToString throw.
         /// </summary>
         private string[,] ISqlStr(string Cual)
         {
             string[,] ArrayCampos = new string[1, 0];
             Subruti subr = new Subruti();
-            string[,] Campos = new string[9, 3];
+            string[,] Campos = new string[10, 3];
             Campos[0, 0] = "ConRut";
             Campos[0, 1] = ConRut.ToString();
             Campos[0, 2] = subr.CampoTipo(ConRut.GetType().ToString());
@@ -196,6 +195,9 @@ namespace Departamentos
             Campos[8, 0] = "ConCorreo2";
             Campos[8, 1] = ConCorreo2.ToString();
             Campos[8, 2] = subr.CampoTipo(ConCorreo2.GetType().ToString());
+            Campos[9, 0] = "ConCelular2";
+            Campos[9, 1] = ConCelular2.ToString();
+            Campos[9, 2] = subr.CampoTipo(ConCelular2.GetType().ToString());
             ArrayCampos = Campos;
             return ArrayCampos;
         }

@@ -111,8 +111,9 @@ namespace Departamentos
             {
                 Dtlineas.Rows.Clear();
                 Dtlineas.AcceptChanges();
-                TotCotiz = 0;
             }
+            // A new quotation starts with no lines and a total of 0.
+            TotCotiz = 0;
         }
         /// <summary>
         /// The header fields are copied from the first line only. The condition is always true, so

@@ -150,8 +150,7 @@ namespace Departamentos
         /// Each row of Dtp is saved as a CuTipo 4 instalment, carrying its number, due date, UF
         /// value and peso value. The other fields keep whatever values the instance already holds.
         /// That includes CuEdificio and CuPromesaNro, which must already be set, because they
-        /// become part of the key. The results of the individual Graba calls are ignored, so this
-        /// method always returns true.
+        /// become part of the key. It returns false when any one of the writes fails.
         /// </summary>
         public bool GrabaCuotas()
         {
@@ -163,7 +162,7 @@ namespace Departamentos
                     CuFechaV = Convert.ToDateTime(Dtp.Rows[x]["CuFechaV"].ToString());
                     CuValorUf = Convert.ToDouble(Dtp.Rows[x]["CuValorUf"].ToString());
                     CuValorPeso = Convert.ToInt64(Dtp.Rows[x]["CuValorPeso"].ToString());
-                    Graba();
+                    if (!Graba()) RetVal = false;
             }
             return RetVal;
         }

@@ -13,15 +13,15 @@ namespace Departamentos
     class ClassEdificios
     {
         string Tabla = "Edificios";
-        string EdCodigo;
-        string EdNombre;
-        string EdCalle;
-        string EdNumero;
-        string EdComuna;
-        string EdCiudad;
-        string EdRegion;
-        string EdInmobiliaria;
-        string EdContructora;
+        string EdCodigo = "";
+        string EdNombre = "";
+        string EdCalle = "";
+        string EdNumero = "";
+        string EdComuna = "";
+        string EdCiudad = "";
+        string EdRegion = "";
+        string EdInmobiliaria = "";
+        string EdContructora = "";
         int EdPisos;
         int EdAscensores;
         string InsUpd;
@@ -144,8 +144,8 @@ namespace Departamentos
             Subruti Graba = new Subruti();
 
 
-            // Eleven rows, one per column. Every string field must be non-null before saving,
-            // because ToString is called on each one.
+            // Eleven rows, one per column. ToString is called on each string field; they start
+            // empty.
             string[,] Mat = new string[11, 3];
 
             Mat[0, 0] = "EdCodigo"; Mat[0, 1] = EdCodigo.ToString(); Mat[0, 2] = Graba.CampoTipo(EdCodigo.GetType().ToString());

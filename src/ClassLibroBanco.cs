@@ -316,10 +316,13 @@ namespace Departamentos
             DtConc.Columns.Add("MOVIMI", typeof(int));
             DtConc.Columns.Add("CARTOL", typeof(int));
             DataRow Dr;
+            int Cheque;
             for (int i = 0; i < Mov.Rows.Count; i++)
             {
                 Dr = DtConc.NewRow();
-                Dr["CHEQUE"] = Mov.Rows[i]["cbtDocum"].ToString();
+                // A movement with no document number prints 0 as its cheque.
+                int.TryParse(Mov.Rows[i]["cbtDocum"].ToString(), out Cheque);
+                Dr["CHEQUE"] = Cheque;
                 Dr["FECHAE"] = Mov.Rows[i]["cbtFechaEmi"].ToString();
                 Dr["NOMBRE"] = Mov.Rows[i]["cbtNombre"].ToString();
                 Dr["DEPOSI"] = Mov.Rows[i]["cbtDebe"].ToString();

@@ -7,12 +7,12 @@ namespace Departamentos
     class ClassObservaciones
     {
         private String Tabla = "Historial";
-        private string PrEdificio;
+        private string PrEdificio = "";
         private int Promesa;
-        private string DpTramite;
+        private string DpTramite = "";
         private DateTime PrFecha;
-        private string Observacion;
-        private string Usuario;
+        private string Observacion = "";
+        private string Usuario = "";
         private string InsUpd;
         private string Were;
         private DataTable Dtu;

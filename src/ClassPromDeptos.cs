@@ -200,11 +200,11 @@ namespace Departamentos
                     break;
 
                 case "uno":
-                    // PrTipo is numeric and goes in unquoted; PrNroDp is trimmed here but saved
-                    // untrimmed by ISqlStr, so a padded unit number still matches its row.
+                    // PrTipo is numeric and goes in unquoted; PrNroDp keeps its leading spaces, as
+                    // ISqlStr saves it, and loses the trailing padding of a CHAR column.
                     Sql.Append("PrEdificio='" + Escapa(PrEdificio) + "' and PrNro='" + Escapa(PrNro) + "' and PrTipo=" +
                             PrTipo);
-                    Sql.Append(" and PrNroDp='" + Escapa(PrNroDp.Trim()) + "'");
+                    Sql.Append(" and PrNroDp='" + Escapa(PrNroDp.TrimEnd()) + "'");
                     break;
             }
 

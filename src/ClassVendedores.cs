@@ -298,8 +298,8 @@ namespace Departamentos
             }
             else
             {
-                // With no row the fields go back to their defaults, except that ComunaCod is left
-                // unchanged and CiudadCod becomes "0" rather than "".
+                // With no row the fields go back to their defaults; CiudadCod becomes "0" rather
+                // than "".
                 Dv = "";
                 ApPat = "";
                 ApMat = "";
@@ -312,6 +312,7 @@ namespace Departamentos
                 Fono = "";
                 Celular = "";
                 CiudadCod = "0";
+                ComunaCod = "";
                 Nacionalidad = true;
                 NacionalNomb = "";
                 PorcComis = 0;

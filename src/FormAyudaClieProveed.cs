@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Globalization;
 
@@ -74,7 +75,8 @@ namespace Departamentos
              // Needs three characters before filtering; shorter input shows the full table again.
              if (Filtro.Length > 2)
                 {
-                Filtro = Filtro.Replace("'", "''");
+                // A typed * % [ or ] is looked for as itself, not read as a LIKE wildcard.
+                Filtro = Regex.Replace(Filtro.Replace("'", "''"), @"[\[\]*%]", "[$0]");
                 if (CualBusca == CualFiltro.Nombre.ToString())
                     {
                     if (DBF)
@@ -110,8 +112,9 @@ namespace Departamentos
                 }
             else
                 {
-               // Full list from whichever table was loaded; the BindingSource filter remains but
-               // is not shown.
+               // Full list from whichever table was loaded: Source works on its default view, so its
+               // filter is cleared before binding.
+               Source.RemoveFilter();
                if(DBF)
                     dataGridView1.DataSource = Clientes.DtDbf_;
                 else

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace Departamentos
     {
@@ -68,8 +69,9 @@ namespace Departamentos
             // plus key "1" gives "A1" and filters.
             if (Filtro.Length > 1)
                 {
-                // Doubling single quotes keeps a typed quote from ending the LIKE literal early.
-                Filtro = Filtro.Replace("'", "''");
+                // Doubling single quotes keeps a typed quote from ending the LIKE literal early, and
+                // a typed * % [ or ] is looked for as itself, not read as a wildcard.
+                Filtro = Regex.Replace(Filtro.Replace("'", "''"), @"[\[\]*%]", "[$0]");
                 // Matches the text anywhere in the unit number: "A1" finds "A10" and "BA1".
                 Linea_Filtro = "DpNumero LIKE '%" + Filtro + "%' ";
                 Dtv.RowFilter = "DpNumero LIKE '%" + Filtro + "%' ";

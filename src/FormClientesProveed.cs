@@ -2161,6 +2161,13 @@ namespace Departamentos
         texCalle.Text = "";
         texNumero.Text = "";
         texOficina.Text = "";
+        texVilla.Text = "";
+        texLineaCredito.Text = "0";
+        comboCiudad.SelectedIndex = 0;
+        comboCiudad_DropDownClosed(comboCiudad, EventArgs.Empty);
+        radioCliente.Checked = false;
+        radioProveed.Checked = false;
+        radioAmbos.Checked = false;
         texTelefono1.Text = "";
         texTelefono2.Text = "";
         texCelular.Text = "";

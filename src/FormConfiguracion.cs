@@ -282,9 +282,9 @@ namespace Departamentos {
             string inst = "";
             for (int i = 0; i < dataTable.Rows.Count; i++) {
                 inst = dataTable.Rows[i]["InstanceName"].ToString();
-                // The display name is ServerName + "\" + InstanceName. For a default instance
-                // InstanceName is empty, giving e.g. "SRV01\" with a trailing backslash.
-                dataTable.Rows[i]["Servidor"] = dataTable.Rows[i]["ServerName"].ToString() + @"\" + dataTable.Rows[i]["InstanceName"].ToString();
+                // The display name is ServerName + "\" + InstanceName; a default instance, with an
+                // empty InstanceName, is the server name alone.
+                dataTable.Rows[i]["Servidor"] = dataTable.Rows[i]["ServerName"].ToString() + (inst.Length > 0 ? @"\" + inst : "");
             }
             ComboServer.DataSource = dataTable;
             ComboServer.DisplayMember = "Servidor";
@@ -316,8 +316,8 @@ namespace Departamentos {
                     // CREATE DATABASE.
                     ClassParametros.ConexionSqlServer = objCon.ConnectionString;
                     objCon.Open();
-                    // This connection is opened and not closed in this method.
                     dataTable = objCon.GetSchema("databases");
+                    objCon.Close();
                     ComboBd.DataSource = dataTable;
                     // Column 0 of the "databases" schema collection holds the database name.
                     ComboBd.DisplayMember = dataTable.Columns[0].ColumnName;
@@ -329,17 +329,16 @@ namespace Departamentos {
 
         private void ComboServer_SelectionChangeCommitted(object sender, EventArgs e) {
             texCarpetaBd.Text = ComboServer.SelectedValue.ToString();
-            // SQL authentication is used (Integrated Security=false) with the fixed login from the
-            // connection string.
-            SqlConnection objCon = new SqlConnection("Data Source=" + texCarpetaBd.Text.Trim() + ";Integrated Security=false;Connection timeout=30;Trusted_Connection=false;User Id=sqlusuario;Password=YOUR_PASSWORD");
+            // SQL authentication is used (Integrated Security=false) with the login of the settings.
+            SqlConnection objCon = new SqlConnection(new Subruti().ConexionSqlServer(texCarpetaBd.Text, ""));
             ClassParametros.ConexionSqlServer = objCon.ConnectionString;
             objCon.Open();
             DataTable dataTable = objCon.GetSchema("databases");
             dataGridView1.DataSource = dataTable;
             btnBaseDatosBd.Enabled = true;
+            // The list holds the databases of the server chosen last.
+            listBox1.Items.Clear();
             for (int i = 0; i < dataTable.Rows.Count; i++) {
-                // Items are added without clearing the list, so choosing a server again adds its
-                // databases a second time.
                 listBox1.Items.Add(dataTable.Rows[i][0].ToString());
             }
             ComboBd.DataSource = dataTable;
@@ -423,11 +422,11 @@ namespace Departamentos {
             // The value is read from ComboServer, not ComboSql; this works because both combos are
             // bound to the same DataTable and share a position.
             texCarpetaBd.Text = ComboServer.SelectedValue.ToString();
-            SqlConnection objCon = new SqlConnection("Data Source=" + texCarpetaBd.Text.Trim() + ";Integrated Security=false;Connection timeout=30;Trusted_Connection=false;User Id=sqlusuario;Password=YOUR_PASSWORD");
+            SqlConnection objCon = new SqlConnection(new Subruti().ConexionSqlServer(texCarpetaBd.Text, ""));
             ClassParametros.ConexionSqlServer = objCon.ConnectionString;
-            // This connection is never closed in this handler.
             objCon.Open();
             DataTable dataTable = objCon.GetSchema("databases");
+            objCon.Close();
             dataGridView1.DataSource = dataTable;
             btnBaseDatosBd.Enabled = true;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;
@@ -148,14 +149,14 @@ namespace Departamentos
         }
 
         /// <summary>
-        /// The SQL Server connection, with the login the configuration screen uses; no database
-        /// given means the server's default one.
+        /// The SQL Server connection, with the login of the settings SqlUsuario and SqlClave
+        /// (Departamentos.exe.config); no database given means the server's default one.
         /// </summary>
         public string ConexionSqlServer(string Servidor, string BaseDatos)
         {
             StringBuilder Sb = new StringBuilder("Data Source=" + Servidor.Trim());
             if (BaseDatos.Trim().Length > 0) Sb.Append(";Initial Catalog=" + BaseDatos.Trim());
-            Sb.Append(";Integrated Security=false;Connection timeout=30;Trusted_Connection=false;User Id=sqlusuario;Password=YOUR_PASSWORD");
+            Sb.Append(";Integrated Security=false;Connection timeout=30;Trusted_Connection=false;User Id=" + ConfigurationManager.AppSettings["SqlUsuario"] + ";Password=" + ConfigurationManager.AppSettings["SqlClave"]);
             return Sb.ToString();
         }
 

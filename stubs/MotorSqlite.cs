@@ -111,6 +111,7 @@ namespace MotorSqlite
         public int ExecuteNonQuery()
         {
             if (!Con.Jet && Servidor.CreaBaseDatos(CommandText)) return -1;
+            if (!Con.Jet) Servidor.ValidaAlter(CommandText, Con.Sqlite);
             int Filas = 0;
             foreach (var Sql in Traductor.Traduce(CommandText, Con.Jet))
                 Filas += Prepara(Sql).ExecuteNonQuery();
@@ -164,6 +165,15 @@ namespace MotorSqlite
                 throw new InvalidOperationException("Database '" + M.Groups[1].Value + "' already exists. Choose a different database name.");
             SqliteConnection.CreateFile(Ruta);
             return true;
+        }
+
+        /// <summary>As SQL Server: a NOT NULL column with no DEFAULT is added only to an empty table.</summary>
+        internal static void ValidaAlter(string Sql, SqliteConnection Con)
+        {
+            var M = Regex.Match(Sql, @"^\s*ALTER\s+TABLE\s+(\w+)\s+ADD\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!M.Success || !Traductor.Columnas(M.Groups[2].Value).Any(C => Regex.IsMatch(C, @"\bNOT\s+NULL\b", RegexOptions.IgnoreCase) && !Regex.IsMatch(C, @"\bDEFAULT\b", RegexOptions.IgnoreCase))) return;
+            if (Convert.ToInt64(new SqliteCommand("SELECT COUNT(*) FROM " + M.Groups[1].Value, Con).ExecuteScalar()) > 0)
+                throw new InvalidOperationException("ALTER TABLE only allows columns to be added that can contain nulls, or have a DEFAULT definition specified. Table '" + M.Groups[1].Value + "' is not empty.");
         }
 
         internal static DataTable BasesDatos()
@@ -229,6 +239,7 @@ namespace MotorSqlite
                 else
                 {
                     T = Regex.Replace(T, @"\bVARCHAR\s*\(\s*MAX\s*\)", "TEXT", RegexOptions.IgnoreCase);
+                    T = Regex.Replace(T, @"\bVARBINARY\s*\(\s*MAX\s*\)", "BLOB", RegexOptions.IgnoreCase);
                     T = Regex.Replace(T, @"\bSUBSTRING\s*\(", "substr(", RegexOptions.IgnoreCase);
                     T = Regex.Replace(T, @"\bSTR\s*\(", "str_sql(", RegexOptions.IgnoreCase);
                 }
@@ -256,7 +267,7 @@ namespace MotorSqlite
             return Sentencias;
         }
 
-        static IEnumerable<string> Columnas(string Lista)
+        internal static IEnumerable<string> Columnas(string Lista)
         {
             int Nivel = 0, Inicio = 0;
             for (int I = 0; I <= Lista.Length; I++)

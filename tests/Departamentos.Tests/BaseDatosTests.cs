@@ -20,14 +20,18 @@ namespace Departamentos.Tests
             foreach (string Tabla in Enum.GetNames(typeof(Tablas)))
                 Assert.True(Bd.SiExisteTabla(Tabla, Tablas), Tabla);
 
-            // A table made without MensIpc gets it back from "Crear Tablas".
+            // A table made without MensIpc, and holding a row, gets it back from "Crear Tablas".
             Entorno.Graba("DROP TABLE DatoMensual");
             Entorno.Graba("CREATE TABLE DatoMensual (MensMes INT, MensAño INT, MensUtm INT, MensUf FLOAT, MensDolar FLOAT)");
+            Entorno.Graba("INSERT INTO DatoMensual (MensMes, MensAño, MensUtm, MensUf, MensDolar) VALUES (1, 2024, 64000, 36000, 900)");
             Assert.True(Bd.SiFaltanCampos("DatoMensual"));
             Assert.Equal("ALTER TABLE DatoMensual ADD MensIpc", Bd.DevuelveStringTabla("DatoMensual", true, true).Substring(0, 35));
             using (FormConfiguracion Conf = new FormConfiguracion())
-                Entorno.Invoca(Conf, "BtnTablasBd_Click", null, EventArgs.Empty);
+                Assert.Empty(Entorno.Mensajes(() => Entorno.Invoca(Conf, "BtnTablasBd_Click", null, EventArgs.Empty)));
             Assert.False(Bd.SiFaltanCampos("DatoMensual"));
+            // The purchase and sales books outside the Tablas list are made from their layouts too.
+            Entorno.Graba(Bd.DevuelveStringTabla("LIBROCOMPRAS", Modo == "SqlServer", false));
+            Entorno.Graba(Bd.DevuelveStringTabla("LIBROVENTAS", Modo == "SqlServer", false));
 
             Entorno.Graba("INSERT INTO Bancos (BcCodigo, BcNombre) VALUES (1, 'Banco Uno')");
             if (Modo == "SqlServer")
@@ -82,6 +86,7 @@ namespace Departamentos.Tests
             DataTable Dt = Bd.Leertxt(Texto, ';');
             Assert.Equal(3, Dt.Rows.Count);
             Assert.Equal("Dos", Dt.Rows[2]["C1"]);
+            using (File.Open(Texto, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
         }
 
         [Fact]

@@ -76,8 +76,12 @@ namespace Departamentos.Tests
                 C<ComboBox>(F, "comboHorPago").SelectedIndex = 1;
                 Assert.Equal("Dia 5", C<ComboBox>(F, "comboFechPago").Text);
                 C<CheckBox>(F, "checkCobSuc").Checked = true;
+                C<TextBox>(F, "texVilla").Text = "Villa Uno";
+                C<TextBox>(F, "texLineaCredito").Text = "500";
                 Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnGrabar")));
-                Assert.Equal("", C<TextBox>(F, "texNombre").Text);
+                // The next client starts from an empty screen.
+                Assert.Equal(new object[] { "", "", "0", "C1", "M2", false }, new object[] { C<TextBox>(F, "texNombre").Text, C<TextBox>(F, "texVilla").Text,
+                    C<TextBox>(F, "texLineaCredito").Text, C<ComboBox>(F, "comboCiudad").SelectedValue, C<ComboBox>(F, "comboComuna").SelectedValue, C<RadioButton>(F, "radioProveed").Checked });
 
                 DataRow Dr = new ClassBaseDatos().TablaConFiltro("Clientes", "SELECT * FROM Clientes").Rows[0];
                 Assert.Equal("Valparaiso", Dr["CCiudadNombre"]);
@@ -115,6 +119,7 @@ namespace Departamentos.Tests
                 C<TextBox>(F, "texApPaterno").Text = "Rojas";
                 Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnGrabar")));
                 Assert.Single(new ClassBaseDatos().TablaConFiltro("Clientes", "SELECT * FROM Clientes").Rows);
+                Assert.Single(new ClassBaseDatos().TablaConFiltro("Clientes", new ClassBaseDatos().DevSqlLike("Clientes", false, "ROJ")).Rows);
             }
         }
 
@@ -135,6 +140,12 @@ namespace Departamentos.Tests
                 Entorno.Campo<TextBox>(Ayuda, "texNombre").Text = "AC";
                 Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('m'));
                 Assert.Single(Grilla.Rows);
+                // Back to two characters: the whole list; a wildcard typed is looked for as itself.
+                Entorno.Campo<TextBox>(Ayuda, "texNombre").Text = "ACM";
+                Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('\b'));
+                Assert.Equal(2, Grilla.Rows.Count);
+                Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('*'));
+                Assert.Empty(Grilla.Rows);
                 // A backspace on "1112" searches "111".
                 Entorno.Campo<TextBox>(Ayuda, "texRut").Text = "1112";
                 Entorno.Invoca(Ayuda, "texRut_KeyPress", Ayuda, new KeyPressEventArgs('\b'));
@@ -222,6 +233,11 @@ namespace Departamentos.Tests
                 DataTable Quedan = new ClassBaseDatos().TablaConFiltro("Contactos", "SELECT * FROM Contactos");
                 Assert.Single(Quedan.Rows);
                 Assert.Equal("Ana", Quedan.Rows[0]["ConNombre"].ToString().Trim());
+
+                // The second mobile is saved; the fields left unset save empty.
+                Assert.True(new ClassContactos { C_ConRut = 12345678, C_ConNombre = "Eva", C_ConCelular2 = "987654321" }.Graba());
+                DataTable Eva = new ClassBaseDatos().TablaConFiltro("Contactos", "SELECT * FROM Contactos WHERE ConNombre='Eva'");
+                Assert.Equal("987654321", Eva.Rows[0]["ConCelular2"].ToString().Trim());
             }
         }
 

@@ -59,6 +59,9 @@ namespace Departamentos.Tests
             // The help list by code sees 7, 15 and 30 as Jet does: "0" finds 30 alone.
             DataTable Ayuda = L.RecuAyuda("CentroCosto", true, "0");
             Assert.Equal(30, Convert.ToInt32(((DataRow)Assert.Single(Ayuda.Rows))[0]));
+            // A delete needs the code alone.
+            Assert.True(new ClassCcosto { C_CcCodigo = 30 }.Elimina());
+            Assert.Empty(L.RecuAyuda("CentroCosto", true, "0").Rows);
         }
 
         [Fact]
@@ -110,6 +113,7 @@ namespace Departamentos.Tests
             Assert.Equal("123-4", L.BcNroCta_);
             Assert.Equal("Banco Estado", L.RecuperaCuentas().Rows[0]["BancoNomb"]);
             Assert.Equal("1101 Banco cuenta corriente", L.BcosCtaContable().Rows[0]["Des"]);
+            Assert.Single(Bd.TablaConFiltro("PLCUENT", Bd.DevSqlLike("PLCUENT", true, "110")).Rows);
 
             string Mov = "INSERT INTO {0} (cbtCliente,cbtEmpresa,cbtAño,cbtTipo,cbtNumero,cbtCuenta,cbtCcosto,cbtFechaEmi,cbtFechaVen,cbtDebe,cbtHaber,cbtMoneda,cbtDebeUf,cbtHaberUf,cbtValorUf,cbtGlosa,cbtGlosaGral,cbtNombre,cbtRut,cbtDocum,cbtDocuTipo,cbtLinea,cbtCartola) VALUES (0,76000000,2024,{1},{2},1101,0,{3},{3},{4},{5},0,0,0,0,'','','{6}',0,{7},0,1,{8})";
             Entorno.Graba(string.Format(Mov, "Comprobantes", 1, 10, string.Format(Fecha, new DateTime(2024, 3, 5)), 1000, 0, "DEPOSITO CLIENTE", 555, 0));
@@ -135,6 +139,12 @@ namespace Departamentos.Tests
             Assert.Equal(500L, Cartolas.Rows[0]["Saldo"]);
             Assert.Equal(-500L, Cartolas.Rows[1]["Saldo"]);
             Assert.Equal(2, L.MovConcImpresion(1).Rows.Count);
+            if (Modo == "Access")
+            {
+                // A movement with no document prints too.
+                Entorno.Graba(string.Format(Mov, "CompNoConcil", 2, 6, string.Format(Fecha, new DateTime(2023, 12, 29)), 0, 100, "SIN DOCUMENTO", "NULL", 1));
+                Assert.Equal(0, L.MovConcImpresion(1).Select("NOMBRE='SIN DOCUMENTO'")[0]["CHEQUE"]);
+            }
 
             // A legacy BANCO row marks the movement it matches (by the last five digits of a long cheque).
             DataTable Banco = new DataTable();

@@ -48,7 +48,10 @@ namespace Departamentos.Tests
 
         public static void Graba(string Sql)
         {
-            Assert.True(new ClassBaseDatos().Graba(Sql), ClassParametros.Mensaje);
+            // A failed write in Access shows its error: the box is closed and the test fails.
+            bool Grabado = false;
+            Mensajes(() => Grabado = new ClassBaseDatos().Graba(Sql));
+            Assert.True(Grabado, ClassParametros.Mensaje);
         }
 
         public static object Invoca(object Objeto, string Metodo, params object[] Argumentos)

@@ -117,7 +117,7 @@ namespace Departamentos.Tests
                 C<TabControl>(F, "tabControl1").SelectedIndex = 1;
                 Entorno.Invoca(F, "tabPage2_Enter", F, EventArgs.Empty);
                 ComboBox Servidores = C<ComboBox>(F, "ComboServer");
-                Assert.Equal(Environment.MachineName + @"\", Servidores.SelectedValue);
+                Assert.Equal(Environment.MachineName, Servidores.SelectedValue);
                 Entorno.Invoca(F, "ComboServer_SelectionChangeCommitted", Servidores, EventArgs.Empty);
                 Assert.Contains("master", C<ListBox>(F, "listBox1").Items.Cast<object>().Select(i => i.ToString()));
                 Assert.Equal(new[] { "EXITO" }, Entorno.Mensajes(() => Entorno.Invoca(F, "btnBaseDatosBd_Click_1", F, EventArgs.Empty)));
@@ -187,6 +187,10 @@ namespace Departamentos.Tests
                 C<TextBox>(Ayuda, "texNombre").Text = "10";
                 Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('1'));
                 Assert.Equal(1, Grilla.Rows.Count);
+                // A wildcard typed is looked for as itself.
+                C<TextBox>(Ayuda, "texNombre").Text = "1*";
+                Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('0'));
+                Assert.Empty(Grilla.Rows);
                 // A backspace on "101" leaves "10"; one more leaves "1", too short: the whole list.
                 C<TextBox>(Ayuda, "texNombre").Text = "101";
                 Entorno.Invoca(Ayuda, "texNombre_KeyPress", Ayuda, new KeyPressEventArgs('\b'));

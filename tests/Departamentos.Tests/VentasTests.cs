@@ -28,7 +28,8 @@ namespace Departamentos.Tests
             Assert.Equal("Torre A Norte", E.EdNombre_);
             Assert.Equal(12, E.EdPisos_);
             Assert.Single(E.RecuperaTabla().Rows);
-            Assert.True(E.Elimina());
+            // A delete needs the code alone.
+            Assert.True(new ClassEdificios { EdCodigo_ = "TORRE-A" }.Elimina());
             Assert.Empty(E.RecuperaTabla().Rows);
         }
 
@@ -121,7 +122,11 @@ namespace Departamentos.Tests
             C.DpNumero_ = "102"; C.DpPrecio_ = 3500;
             Assert.True(C.Graba());
             Assert.Equal(6500, C.TotCotiz_);
-            Assert.Equal(2, new ClassCotizaciones().BuscaFolio());
+            // A new quote started after a loaded one totals 0.
+            ClassCotizaciones N = new ClassCotizaciones { CotNumero_ = 1 };
+            Assert.True(N.ExisteCotiz());
+            Assert.Equal(2, N.BuscaFolio());
+            Assert.Equal(0, N.TotCotiz_);
             ClassCotizaciones L = new ClassCotizaciones { CotNumero_ = 1 };
             Assert.True(L.ExisteCotiz());
             Assert.Equal(2, L.DtLin.Rows.Count);
@@ -173,7 +178,8 @@ namespace Departamentos.Tests
             L.Recupera();
             Assert.Equal("Firma en notaria", L.Observacion_);
             Assert.Single(L.RecuperaTabla().Rows);
-            Assert.True(L.Elimina());
+            // A delete needs the key fields alone.
+            Assert.True(new ClassObservaciones { PrEdificio_ = "TORRE-A", Promesa_ = 7, DpTramite_ = "ESC", PrFecha_ = new DateTime(2024, 3, 15) }.Elimina());
             Assert.Empty(L.RecuperaTabla().Rows);
         }
 
