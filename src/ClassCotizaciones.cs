@@ -12,13 +12,13 @@ namespace Departamentos
     class ClassCotizaciones
     {
         private int Cliente;
-        private string Edificio;
+        private string Edificio = "";
         private int DpTipo;
-        private string DpNumero;
+        private string DpNumero = "";
         private double DpPrecio;
         private int CotNumero;
-        private string Observacion;
-        private string Usuario;
+        private string Observacion = "";
+        private string Usuario = "";
         private string InsUpd;
         private string Were;
         private DataTable Dtlineas;
@@ -240,7 +240,7 @@ namespace Departamentos
 
         /// <summary>
         /// The column order here defines what SqlGraba writes. Edificio, DpNumero, Observacion and
-        /// Usuario must be non-null before Graba or Elimina is called, or ToString throws.
+        /// Usuario start empty; set to null, they make ToString throw.
         /// </summary>
         private string[,] ISqlStr(string Cual)
         {

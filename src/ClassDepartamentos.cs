@@ -15,12 +15,12 @@ namespace Departamentos
     class ClassDepartamentos
     {
         string Tabla = "Departamentos";
-        string DpCodigo;
+        string DpCodigo = "";
         int DpTipo;
-        string DpEdificio;
-        string DpNumero;
+        string DpEdificio = "";
+        string DpNumero = "";
         int DpPiso;
-        string DpOrientacion;
+        string DpOrientacion = "";
         int DpDormitorios;
         int DpBaños;
         int DpCocina;
@@ -354,8 +354,7 @@ namespace Departamentos
 
 
             // Fifteen rows, one per column, with the column name, the value as text and the type
-            // tag in that order. ToString on a string field throws if that field is null, so every
-            // text field must be set before saving.
+            // tag in that order. ToString is called on each string field; they start empty.
             string[,] Mat = new string[15, 3];
 
             Mat[0, 0] = "DpCodigo"; Mat[0, 1] = DpCodigo.ToString(); Mat[0, 2] = Graba.CampoTipo(DpCodigo.GetType().ToString());

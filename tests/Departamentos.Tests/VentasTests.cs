@@ -54,7 +54,8 @@ namespace Departamentos.Tests
             Assert.Equal(new object[] { "Departamento", 1L, 1L, 3500.0, 3000.0 }, Es.Rows[0].ItemArray);
             Assert.Equal(new object[] { "Estacionamiento", 1L, 0L, 300.0, 0.0 }, Es.Rows[1].ItemArray);
 
-            Assert.True(D.Elimina());
+            // A delete needs the key alone.
+            Assert.True(new ClassDepartamentos { DpEdificio_ = "TORRE-A", DpTipo_ = 1, DpNumero_ = "102" }.Elimina());
             Assert.Equal(1, D.RecuperaTabla("TORRE-A", "1").Rows.Count);
         }
 
@@ -137,7 +138,7 @@ namespace Departamentos.Tests
             Assert.True(C.Elimina(false));
             C.RecuperaDtlineas();
             Assert.Equal(0, C.TotCotiz_);
-            Assert.True(C.Elimina(true));
+            Assert.True(new ClassCotizaciones { CotNumero_ = 1 }.Elimina(true));
             Assert.False(L.ExisteCotiz());
         }
 
