@@ -228,6 +228,8 @@ namespace MotorSqlite
                 var Top = Regex.Match(T, @"\bSELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
                 if (Top.Success) { Limite = Top.Groups[1].Value; T = T.Remove(Top.Index, Top.Length).Insert(Top.Index, "SELECT "); }
                 T = Regex.Replace(T, @"\bright\s*\(", "derecha(", RegexOptions.IgnoreCase);
+                // SQL Server's date 0 is 1900-01-01.
+                if (Ddl && !Jet) T = Regex.Replace(T, @"\b(DATETIME\b[^,]*?)\bDEFAULT\s*\(\s*0\s*\)", "$1DEFAULT '19000101'", RegexOptions.IgnoreCase);
                 T = Regex.Replace(T, @"\bDEFAULT\s*\(\s*(-?[\d.]+)\s*\)", "DEFAULT $1", RegexOptions.IgnoreCase);
                 if (Jet)
                 {
