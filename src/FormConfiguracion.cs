@@ -6,7 +6,6 @@ using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.IO;
-using Ofimatica;
 
 namespace Departamentos {
     public partial class FormConfiguracion : Form {
