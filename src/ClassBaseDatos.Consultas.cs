@@ -302,7 +302,7 @@ namespace Departamentos
             }
             else if (ClassParametros.BaseDatosDefecto == TipoBd.Access.ToString())
             {
-                OleDbDataAdapter dataAdapter = new OleDbDataAdapter(Sql.ToString(), ClassParametros.ConexionDefecto);
+                OleDbDataAdapter dataAdapter = new OleDbDataAdapter(Sql, ClassParametros.ConexionDefecto);
                 dataAdapter.Fill(Dt);
             }
         }
@@ -326,7 +326,7 @@ namespace Departamentos
             }
             else if (ClassParametros.BaseDatosDefecto == TipoBd.Access.ToString())
             {
-                OleDbDataAdapter dataAdapter = new OleDbDataAdapter(Sql.ToString(), ClassParametros.ConexionDefecto);
+                OleDbDataAdapter dataAdapter = new OleDbDataAdapter(Sql, ClassParametros.ConexionDefecto);
                 dataAdapter.Fill(Dt);
             }
             return Dt;
@@ -499,14 +499,14 @@ namespace Departamentos
             var Dc = DatosCbo(Tbl);
             var Dt = TablaCombo(Tbl, "");
             DataRow[] Dr = Dt.Select(Dc[0] + "='" + (Busca ?? "").Replace("'", "''") + "'");
-            if (Dr.Length > 0) Nom = Dr[0][Dc[1].ToString()].ToString();
+            if (Dr.Length > 0) Nom = Dr[0][Dc[1]].ToString();
             return Nom;
         }
         public string Nombres(string Tabla, string Busqueda) // Retorna los nombres del Rut Ingresado
         {
             string Nombres = "";
             StringBuilder sq = new StringBuilder("SELECT ");
-            var SqlOficina = new SqlDataAdapter("", ClassParametros.ConexionSqlServer);
+            var SqlNombres = new SqlDataAdapter("", ClassParametros.ConexionSqlServer);
             switch (Tabla)
             {
                 case "PROVEED": sq.Append("MAEPREL FROM " + Tabla);
@@ -522,25 +522,25 @@ namespace Departamentos
                 case "ISAPRE": sq.Append("ISNOMBRE FROM " + Tabla);
                     sq.Append(" WHERE ISCODIGO=@Busqueda"); break;
             }
-            var DtOficina = new DataTable();
+            var DtNombres = new DataTable();
             if (ClassParametros.BaseDatosDefecto == TipoBd.Access.ToString())
             {
                 // Jet binds the value by position.
-                var AccOficina = new OleDbDataAdapter(sq.ToString().Replace("@Busqueda", "?"), ClassParametros.ConexionDefecto);
-                AccOficina.SelectCommand.Parameters.AddWithValue("@Busqueda", (object)Busqueda ?? DBNull.Value);
-                AccOficina.Fill(DtOficina);
+                var AccNombres = new OleDbDataAdapter(sq.ToString().Replace("@Busqueda", "?"), ClassParametros.ConexionDefecto);
+                AccNombres.SelectCommand.Parameters.AddWithValue("@Busqueda", (object)Busqueda ?? DBNull.Value);
+                AccNombres.Fill(DtNombres);
             }
             else
             {
-                SqlOficina.SelectCommand.CommandText = sq.ToString();
-                SqlOficina.SelectCommand.Parameters.AddWithValue("@Busqueda", (object)Busqueda ?? DBNull.Value);
-                SqlOficina.Fill(DtOficina);
+                SqlNombres.SelectCommand.CommandText = sq.ToString();
+                SqlNombres.SelectCommand.Parameters.AddWithValue("@Busqueda", (object)Busqueda ?? DBNull.Value);
+                SqlNombres.Fill(DtNombres);
             }
-            if (DtOficina.Rows.Count > 0)
+            if (DtNombres.Rows.Count > 0)
             {
                 if (Tabla == "MAEP_10")
-                    Nombres = DtOficina.Rows[0]["MAEPRAS"] + " " + DtOficina.Rows[0]["MAEPAPE"] + " " + DtOficina.Rows[0]["MAEPAPM"];
-                else Nombres = DtOficina.Rows[0][0].ToString();
+                    Nombres = DtNombres.Rows[0]["MAEPRAS"] + " " + DtNombres.Rows[0]["MAEPAPE"] + " " + DtNombres.Rows[0]["MAEPAPM"];
+                else Nombres = DtNombres.Rows[0][0].ToString();
             }
             else { Nombres = "NO EXISTE"; }
             return Nombres;

@@ -122,7 +122,6 @@ namespace Departamentos
             string AuxSql = "";
             StringBuilder Sql1 = new StringBuilder();
             StringBuilder Sql2 = new StringBuilder();
-            TextInfo myTI = new CultureInfo("es-CL", false).TextInfo;
             DateTime Fecha;
             switch (Tipo)
             {
@@ -186,7 +185,7 @@ namespace Departamentos
                             case "Fecha":
                                 if (DateTime.TryParse(Datos[i, 1], out Fecha))
                                 {
-                                    Sql1.Append("'" + ConvfechaAno(Convert.ToDateTime(Datos[i, 1])) + "'");
+                                    Sql1.Append("'" + ConvfechaAno(Fecha) + "'");
                                 }
                                 else
                                     Sql1.Append("'1900-01-01'");
@@ -220,12 +219,11 @@ namespace Departamentos
         public string ConvfechaAno(DateTime Fecha)
         {
             string Dia;
-            string Mes, Ano, Hora;
+            string Mes, Ano;
             string FechaLarga = "";
-            Dia = Fecha.Day.ToString().PadLeft(2, Convert.ToChar("0"));
-            Mes = Fecha.Month.ToString().PadLeft(2, Convert.ToChar("0"));
+            Dia = Fecha.Day.ToString().PadLeft(2, '0');
+            Mes = Fecha.Month.ToString().PadLeft(2, '0');
             Ano = Fecha.Year.ToString();
-            Hora = Fecha.ToLongTimeString();
             if (ClassParametros.BaseDatosDefecto == TipoBd.SqlServer.ToString())
             {
                 FechaLarga = Ano + Mes + Dia;
@@ -275,7 +273,6 @@ namespace Departamentos
         public string[,] DevFormatoDatag(string Tabla, DataTable Dt)
         {
             string[,] Formatos = Campos(Tabla);
-            ClassCamposDeTablas CamposTablas = new ClassCamposDeTablas();
             DataColumnCollection DataCol = Dt.Columns;
             string[,] DatosDatag = new string[DataCol.Count, 3];
             for (int i = 0; i < DataCol.Count; i++)
@@ -629,8 +626,6 @@ namespace Departamentos
         public DataTable Leertxt(string archivo, char Separador)
         {
             DataTable Dt = new DataTable();
-            FileInfo AABB = new FileInfo(archivo);
-            Subruti Subru = new Subruti();
             StreamReader sr = new StreamReader(archivo);
             string linea = sr.ReadLine();
             linea = sr.ReadLine();
@@ -638,7 +633,7 @@ namespace Departamentos
             int iNc = CBTE.Length;
             for (int i = 0; i < iNc; i++)
             {
-                Dt.Columns.Add("C" + i.ToString().Trim(), typeof(System.String));
+                Dt.Columns.Add("C" + i.ToString().Trim(), typeof(string));
             }
             string[] Datos = new string[1] { "" };
             sr.Close();
@@ -694,15 +689,12 @@ namespace Departamentos
         {
 
             OleDbConnection Con = new OleDbConnection(ClassParametros.ConexionSisconta);
-            OleDbCommand Com = new OleDbCommand("", Con);
             Con.Open();
             DataTable AuxDt = Con.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
             Con.Close();
             bool Tablaexiste = true;
-            StringBuilder Sb = new StringBuilder();
-            Tablaexiste = true;
             DataRow[] AuxDtR = AuxDt.Select("TABLE_NAME='" + Tabla + "'");
-            Sb = new StringBuilder();
+            StringBuilder Sb = new StringBuilder();
             if (AuxDtR.Length == 0)
             {
                 Sb.Append(DevuelveStringTabla(Tabla, false, false));
@@ -737,7 +729,6 @@ namespace Departamentos
             }
             DataTable DtCta = TablaConFiltro(new StringBuilder("Select * from " + Tabla), "");
             DataRow[] Dr;
-            StringBuilder Sb = new StringBuilder();
             for (int i = 0; i < Dt.Rows.Count; i++)
             {
                 if (Cta)
@@ -764,12 +755,10 @@ namespace Departamentos
         public void LlenaCeroNuloTodo(ref DataTable Dt)
         {
             DataColumnCollection Dtc = Dt.Columns;
-            string Tipo = "";
             for (int i = 0; i < Dt.Rows.Count; i++)
             {
                 for (int j = 0; j < Dtc.Count; j++)
                 {
-                    Tipo = Dtc[j].DataType.ToString();
                     switch (Dtc[j].DataType.ToString())
                     {
                         case "System.Decimal":
@@ -862,7 +851,6 @@ namespace Departamentos
                 }
             }
             DataRow[] Dr;
-            StringBuilder Sb = new StringBuilder();
             for (int i = 0; i < Dt.Rows.Count; i++)
             {
                 if (Cta)

@@ -29,7 +29,7 @@ namespace Departamentos {
             this.btnCrearBd = new System.Windows.Forms.Button();
             this.btnGuardarPar = new System.Windows.Forms.Button();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.btnCaprBd = new System.Windows.Forms.Button();
+            this.btnCarpBd = new System.Windows.Forms.Button();
             this.texCarpAccess = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -127,7 +127,7 @@ namespace Departamentos {
             this.cboultimos.Size = new System.Drawing.Size(328, 21);
             this.cboultimos.TabIndex = 16;
             this.cboultimos.Visible = false;
-            this.cboultimos.SelectionChangeCommitted += new System.EventHandler(this.cboultimos_SelectedIndexChanged);
+            this.cboultimos.SelectionChangeCommitted += new System.EventHandler(this.cboultimos_SelectionChangeCommitted);
             // 
             // btnCopiarCarpeta
             // 
@@ -230,7 +230,7 @@ namespace Departamentos {
             this.btnBaseDatosBd.TabIndex = 3;
             this.btnBaseDatosBd.Text = "Crear Bd";
             this.btnBaseDatosBd.UseVisualStyleBackColor = true;
-            this.btnBaseDatosBd.Click += new System.EventHandler(this.btnBaseDatosBd_Click_1);
+            this.btnBaseDatosBd.Click += new System.EventHandler(this.btnBaseDatosBd_Click);
             // 
             // texBaseDatos
             // 
@@ -304,7 +304,7 @@ namespace Departamentos {
             // 
             // panel3
             // 
-            this.panel3.Controls.Add(this.btnCaprBd);
+            this.panel3.Controls.Add(this.btnCarpBd);
             this.panel3.Controls.Add(this.texCarpAccess);
             this.panel3.Controls.Add(this.label6);
             this.panel3.Location = new System.Drawing.Point(485, 75);
@@ -312,15 +312,15 @@ namespace Departamentos {
             this.panel3.Size = new System.Drawing.Size(436, 120);
             this.panel3.TabIndex = 2;
             // 
-            // btnCaprBd
+            // btnCarpBd
             // 
-            this.btnCaprBd.Location = new System.Drawing.Point(405, 12);
-            this.btnCaprBd.Name = "btnCaprBd";
-            this.btnCaprBd.Size = new System.Drawing.Size(25, 23);
-            this.btnCaprBd.TabIndex = 4;
-            this.btnCaprBd.Text = "...";
-            this.btnCaprBd.UseVisualStyleBackColor = true;
-            this.btnCaprBd.Click += new System.EventHandler(this.btnCaprBd_Click);
+            this.btnCarpBd.Location = new System.Drawing.Point(405, 12);
+            this.btnCarpBd.Name = "btnCarpBd";
+            this.btnCarpBd.Size = new System.Drawing.Size(25, 23);
+            this.btnCarpBd.TabIndex = 4;
+            this.btnCarpBd.Text = "...";
+            this.btnCarpBd.UseVisualStyleBackColor = true;
+            this.btnCarpBd.Click += new System.EventHandler(this.btnCarpBd_Click);
             // 
             // texCarpAccess
             // 
@@ -443,7 +443,7 @@ namespace Departamentos {
             this.Controls.Add(this.tabControl1);
             this.Name = "FormConfiguracion";
             this.Text = "Configuracion BaseDatos";
-            this.Load += new System.EventHandler(this.FormPruebas_Load);
+            this.Load += new System.EventHandler(this.FormConfiguracion_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
@@ -487,7 +487,7 @@ namespace Departamentos {
         private System.Windows.Forms.Button btnGuardarPar;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Button btnCrearTbAccess;
-        private System.Windows.Forms.Button btnCaprBd;
+        private System.Windows.Forms.Button btnCarpBd;
         private System.Windows.Forms.TextBox texCarpAccess;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Panel panel2;

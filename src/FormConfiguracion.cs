@@ -67,7 +67,7 @@ namespace Departamentos {
             new ClassInicioSesion().CargaClassParametros();
         }
 
-        private void FormPruebas_Load(object sender, EventArgs e) {
+        private void FormConfiguracion_Load(object sender, EventArgs e) {
         }
 
         private void btnCrearTablas_Click(object sender, EventArgs e) {
@@ -85,7 +85,7 @@ namespace Departamentos {
                 for (int j = 0; j < dt.Rows.Count; j++) {
                     // The comparison is exact and case-sensitive, so a table that differs from the
                     // list only in letter case is treated as missing and a create is attempted.
-                    if (dt.Rows[j]["TABLE_NAME"].ToString() == aTabla[i].ToString()) {
+                    if (dt.Rows[j]["TABLE_NAME"].ToString() == aTabla[i]) {
                         sigue = false;
                         break;
                     }
@@ -121,9 +121,6 @@ namespace Departamentos {
 
         private void label1_Click(object sender, EventArgs e) {
             Subruti subrutinas = new Subruti();
-            StringBuilder sb = new StringBuilder("SELECT * FROM ULTIMOSINGRESOS");
-            OleDbDataAdapter aDataTable = new OleDbDataAdapter(sb.ToString(), "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
-                                    + ClassParametros.CarpetaParametros + @"\ParametrosInicio.mdb");
             DataTable dt1 = subrutinas.Tabla("ULTIMOSINGRESOS");
             cboultimos.DataSource = dt1;
             cboultimos.DisplayMember = "CC";
@@ -131,8 +128,7 @@ namespace Departamentos {
             cboultimos.Visible = true;
         }
 
-        private void cboultimos_SelectedIndexChanged(object sender, EventArgs e) {
-            Subruti subrutinas = new Subruti();
+        private void cboultimos_SelectionChangeCommitted(object sender, EventArgs e) {
             texCarpeta.Text = cboultimos.Text.Trim();
             cboultimos.Visible = false;
         }
@@ -141,10 +137,6 @@ namespace Departamentos {
         }
 
         private void btnCarpetaBd_Click(object sender, EventArgs e) {
-        }
-
-        private void btnBaseDatosBd_Click(object sender, EventArgs e) {
-
         }
 
         private void btnGuardaBd_Click(object sender, EventArgs e) {
@@ -158,7 +150,6 @@ namespace Departamentos {
         }
 
         private void BtnTablasBd_Click(object sender, EventArgs e) {
-            Subruti subrutinas = new Subruti();
             ClassBaseDatos clasbd = new ClassBaseDatos();
             StringBuilder sb = new StringBuilder();
             string[] aTablas = TablasSistema();
@@ -172,8 +163,8 @@ namespace Departamentos {
                 if (clasbd.SiExisteTabla(aTablas[indice], tablabd)) {
                     //hay tabla miramos si faltan campos
                     if (clasbd.SiFaltanCampos(aTablas[indice])) {
-                        // The third argument is true here and false at 151, and that is the only
-                        // difference between the existing-table and missing-table calls.
+                        // The third argument is true here and false for a missing table, and that
+                        // is the only difference between the existing-table and missing-table calls.
                         sb.Append(clasbd.DevuelveStringTabla(aTablas[indice],true, true));
                     }
                     else {
@@ -260,7 +251,6 @@ namespace Departamentos {
                     objCon.Close();
                 }
             }
-            dt = new DataTable();
             objCon.Open();
             dt = objCon.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
             objCon.Close();
@@ -311,7 +301,7 @@ namespace Departamentos {
                     // The stored database stays in the connection, which "Crear Tablas" uses;
                     // GetSchema("databases") lists every database on the server.
                     SqlConnection objCon = new SqlConnection(subrutinas.ConexionSqlServer(texCarpetaBd.Text, texBaseDatos.Text));
-                    // This becomes the connection used later by btnBaseDatosBd_Click_1 to run
+                    // This becomes the connection used later by btnBaseDatosBd_Click to run
                     // CREATE DATABASE.
                     ClassParametros.ConexionSqlServer = objCon.ConnectionString;
                     objCon.Open();
@@ -346,7 +336,7 @@ namespace Departamentos {
             objCon.Close();
         }
 
-        private void btnBaseDatosBd_Click_1(object sender, EventArgs e) {
+        private void btnBaseDatosBd_Click(object sender, EventArgs e) {
             SqlConnection objCon;
             objCon = new SqlConnection(ClassParametros.ConexionSqlServer);
             objCon.Open();
@@ -402,7 +392,7 @@ namespace Departamentos {
         }
 
 
-        private void btnCaprBd_Click(object sender, EventArgs e) {
+        private void btnCarpBd_Click(object sender, EventArgs e) {
             folderBrowserDialog1.ShowDialog();
             texCarpAccess.Text = folderBrowserDialog1.SelectedPath;
             if (File.Exists(texCarpAccess.Text + @"\Departamentos.mdb")) {

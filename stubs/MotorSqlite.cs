@@ -317,7 +317,7 @@ namespace MotorSqlite
     [SqliteFunction(Name = "year", Arguments = 1, FuncType = FunctionType.Scalar)]
     public class Año : SqliteFunction
     {
-        public override object Invoke(object[] args) { return args[0] is DBNull ? (object)DBNull.Value : Funciones.AFecha(args[0]).Year; }
+        public override object Invoke(object[] args) { return args[0] is DBNull ? DBNull.Value : Funciones.AFecha(args[0]).Year; }
     }
 
     [SqliteFunction(Name = "derecha", Arguments = 2, FuncType = FunctionType.Scalar)]
@@ -332,7 +332,7 @@ namespace MotorSqlite
             // Both engines compare the text with a number as a number; SQLite does not, so digits
             // come back as a number.
             long Numero;
-            return long.TryParse(T, out Numero) ? (object)Numero : T;
+            return long.TryParse(T, out Numero) ? Numero : T;
         }
     }
 
@@ -351,7 +351,7 @@ namespace MotorSqlite
     [SqliteFunction(Name = "int_jet", Arguments = 1, FuncType = FunctionType.Scalar)]
     public class IntJet : SqliteFunction
     {
-        public override object Invoke(object[] args) { return args[0] is DBNull ? (object)DBNull.Value : (long)Math.Floor(Funciones.ANumero(args[0])); }
+        public override object Invoke(object[] args) { return args[0] is DBNull ? DBNull.Value : (long)Math.Floor(Funciones.ANumero(args[0])); }
     }
 
     /// <summary>SQL Server's STR(x [, length [, decimals]]): right-aligned, 10 characters by default.</summary>

@@ -102,7 +102,7 @@ namespace Departamentos.Tests
                 ComboBox Ultimos = C<ComboBox>(F, "cboultimos");
                 Assert.Equal(2, Ultimos.Items.Count);
                 Ultimos.SelectedIndex = 0;
-                Entorno.Invoca(F, "cboultimos_SelectedIndexChanged", Ultimos, EventArgs.Empty);
+                Entorno.Invoca(F, "cboultimos_SelectionChangeCommitted", Ultimos, EventArgs.Empty);
                 Assert.Equal(Datos, C<TextBox>(F, "texCarpeta").Text);
             }
         }
@@ -120,8 +120,8 @@ namespace Departamentos.Tests
                 Assert.Equal(Environment.MachineName, Servidores.SelectedValue);
                 Entorno.Invoca(F, "ComboServer_SelectionChangeCommitted", Servidores, EventArgs.Empty);
                 Assert.Contains("master", C<ListBox>(F, "listBox1").Items.Cast<object>().Select(i => i.ToString()));
-                Assert.Equal(new[] { "EXITO" }, Entorno.Mensajes(() => Entorno.Invoca(F, "btnBaseDatosBd_Click_1", F, EventArgs.Empty)));
-                List<string> Error = Entorno.Mensajes(() => Entorno.Invoca(F, "btnBaseDatosBd_Click_1", F, EventArgs.Empty));
+                Assert.Equal(new[] { "EXITO" }, Entorno.Mensajes(() => Entorno.Invoca(F, "btnBaseDatosBd_Click", F, EventArgs.Empty)));
+                List<string> Error = Entorno.Mensajes(() => Entorno.Invoca(F, "btnBaseDatosBd_Click", F, EventArgs.Empty));
                 Assert.Contains("already exists", Error[0]);
                 C<ComboBox>(F, "ComboBd").SelectedValue = "Departamentos";
 
