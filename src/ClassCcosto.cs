@@ -133,7 +133,7 @@ namespace Departamentos
                 Hab[0] = true;
             else if (Cual.Equals(Tablas.CentroGranFam.ToString()))
             {
-                Hab[0] = true; ;
+                Hab[0] = true;
                 Hab[1] = true;
             }
             else if (Cual.Equals(Tablas.CentroCosto.ToString()))
@@ -146,13 +146,13 @@ namespace Departamentos
         public bool Graba(bool ConMensaje)
         {
             bool Grabado = true;
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             // Must run before SqlGraba. It sets InsUpd and Were, choosing UPDATE with a key filter
             // when the key already exists and INSERT with no filter otherwise.
             ExisteRegistro();
             ClassBaseDatos Cbd = new ClassBaseDatos();
             // ISqlStr calls ToString on the name fields, which start empty.
-            Grabado = Cbd.Graba(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
+            Grabado = Cbd.Graba(Sub.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             return Grabado;
         }
 
@@ -208,29 +208,29 @@ namespace Departamentos
         private string[,] ISqlStr(string Cual)
         {
             string[,] Arreglo = new string[,] { };
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             if (Cual == Tablas.CentroCosto.ToString())
                 Arreglo = new string[,] 
             { 
-                {"CcCodigo",CcCodigo.ToString(),Sb.CampoTipo(CcCodigo.GetType().ToString())},
-                {"CcNombre",CcNombre.ToString(),Sb.CampoTipo(CcNombre.GetType().ToString())},
-                {"CcEncargado",CcEncargado.ToString(),Sb.CampoTipo(CcEncargado.GetType().ToString())},
-                {"CcCierre",CcCierre.ToString(),Sb.CampoTipo(CcCierre.GetType().ToString())},
-                {"CcCorreo",CcCorreo.ToString(),Sb.CampoTipo(CcCorreo.GetType().ToString())},
-                {"CcFamCodigo",CcFamCodigo.ToString(),Sb.CampoTipo(CcFamCodigo.GetType().ToString())}
+                {"CcCodigo",CcCodigo.ToString(),Sub.CampoTipo(CcCodigo.GetType().ToString())},
+                {"CcNombre",CcNombre.ToString(),Sub.CampoTipo(CcNombre.GetType().ToString())},
+                {"CcEncargado",CcEncargado.ToString(),Sub.CampoTipo(CcEncargado.GetType().ToString())},
+                {"CcCierre",CcCierre.ToString(),Sub.CampoTipo(CcCierre.GetType().ToString())},
+                {"CcCorreo",CcCorreo.ToString(),Sub.CampoTipo(CcCorreo.GetType().ToString())},
+                {"CcFamCodigo",CcFamCodigo.ToString(),Sub.CampoTipo(CcFamCodigo.GetType().ToString())}
             };
             else if (Cual == Tablas.CentroFamilia.ToString())
                 Arreglo = new string[,] 
             { 
-                {"CcFamCodigo",CcFamCodigo.ToString(),Sb.CampoTipo(CcFamCodigo.GetType().ToString())},
-                {"CcFamNombre",CcFamNombre.ToString(),Sb.CampoTipo(CcFamNombre.GetType().ToString())},
-                {"CcGranFamCodigo",CcGranFamCodigo.ToString(),Sb.CampoTipo(CcGranFamCodigo.GetType().ToString())}
+                {"CcFamCodigo",CcFamCodigo.ToString(),Sub.CampoTipo(CcFamCodigo.GetType().ToString())},
+                {"CcFamNombre",CcFamNombre.ToString(),Sub.CampoTipo(CcFamNombre.GetType().ToString())},
+                {"CcGranFamCodigo",CcGranFamCodigo.ToString(),Sub.CampoTipo(CcGranFamCodigo.GetType().ToString())}
             };
             else if (Cual == Tablas.CentroGranFam.ToString())
                 Arreglo = new string[,] 
             { 
-                {"CcGranFamCodigo",CcGranFamCodigo.ToString(),Sb.CampoTipo(CcGranFamCodigo.GetType().ToString())},
-                {"CcGranFamNombre",CcGranFamNombre.ToString(),Sb.CampoTipo(CcGranFamNombre.GetType().ToString())}
+                {"CcGranFamCodigo",CcGranFamCodigo.ToString(),Sub.CampoTipo(CcGranFamCodigo.GetType().ToString())},
+                {"CcGranFamNombre",CcGranFamNombre.ToString(),Sub.CampoTipo(CcGranFamNombre.GetType().ToString())}
             };
             return Arreglo;
         }
@@ -242,12 +242,8 @@ namespace Departamentos
         public bool Elimina()
         {
             bool Resultado = true;
-            Subruti Sb = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere();
-            // This statement is built but never used; the name fields start empty, so it builds with
-            // only the code set. The delete itself goes through EliminaRegistro with the key filter alone.
-            System.Text.StringBuilder Sql = new System.Text.StringBuilder(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos Cbd = new ClassBaseDatos();
             if (!Cbd.EliminaRegistro(Tabla, Were))
                 Resultado = false;
@@ -405,8 +401,7 @@ namespace Departamentos
         public void RecuperaDbf()
         {
             Subruti Sbd = new Subruti();
-            DataTable DTemp = Sbd.Tabla("CECOSTO", " ORDER BY COSCODI", Departamentos.ClassParametros.ConexionDbf);
-            CcDbf = DTemp;
+            CcDbf = Sbd.Tabla("CECOSTO", " ORDER BY COSCODI", ClassParametros.ConexionDbf);
         }
         public DataTable RecuAyuda(string TablaA,bool Codigo,string Filtro)
         {
@@ -435,7 +430,7 @@ namespace Departamentos
             if (Dbf)
             {
                 Subruti Sbd = new Subruti();
-                Dt2 = Sbd.Tabla(new StringBuilder("SELECT COSCODI,COSNOMB FROM CECOSTO order by COSCODI"), Departamentos.ClassParametros.ConexionDbf);
+                Dt2 = Sbd.Tabla(new StringBuilder("SELECT COSCODI,COSNOMB FROM CECOSTO order by COSCODI"), ClassParametros.ConexionDbf);
                 for (int i = 0; i < Dt2.Rows.Count; i++)
                 {
                     Dt.Rows.Add(Dt2.Rows[i]["COSCODI"].ToString(), Dt2.Rows[i]["COSCODI"].ToString().Trim() + " " + Dt2.Rows[i]["COSNOMB"].ToString().Trim());
@@ -469,7 +464,7 @@ namespace Departamentos
             if (Dbf)
             {
                 Subruti Sbd = new Subruti();
-                DataTable Dt2 = Sbd.Tabla(new StringBuilder("SELECT COSCODI,COSNOMB FROM CECOSTO order by COSCODI"), Departamentos.ClassParametros.ConexionDbf);
+                DataTable Dt2 = Sbd.Tabla(new StringBuilder("SELECT COSCODI,COSNOMB FROM CECOSTO order by COSCODI"), ClassParametros.ConexionDbf);
                 Dt.Columns.Add("Cod", typeof(int)); Dt.Columns.Add("Des", typeof(string));
                 for (int i = 0; i < Dt2.Rows.Count; i++)
                 {
@@ -532,7 +527,7 @@ namespace Departamentos
             int CodigoNum;
             if (Codigo.Trim().Length > 0 && int.TryParse(Codigo.Trim(), out CodigoNum))
             {
-                System.Text.StringBuilder Sb;
+                StringBuilder Sb;
                 ClassBaseDatos Cbd;
                 DataTable Dt;
                 Sb = new StringBuilder("SELECT " + CamposAyuda(TablaN) + " FROM " + TablaN+" WHERE ");

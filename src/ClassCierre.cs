@@ -52,11 +52,10 @@ namespace Departamentos
         private void ValidaTabla()
         {
             ClassBaseDatos Cbd = new ClassBaseDatos();
-            string[] Tabla = new String[] { Tablas.Cierre.ToString() };
             DataTable Tr = Cbd.TablasBaseDatos(true);
             if (!Cbd.SiExisteTabla(Tablas.Cierre.ToString(), Tr))
             {
-                System.Text.StringBuilder Sb = new System.Text.StringBuilder();
+                StringBuilder Sb = new StringBuilder();
                 Sb.Append(Cbd.DevuelveStringTabla(Tablas.Cierre.ToString(), true, false));
                 Cbd.Graba(Sb.ToString());
             }
@@ -115,22 +114,21 @@ namespace Departamentos
         /// </summary>
         private void CreaRegistro()
         {
-            bool Grabado = true;
             Subruti Sbd = new Subruti();
             ClassBaseDatos Cbd = new ClassBaseDatos();
-            string[,] Sb= ISqlStr();
-            for(Int32 i=0;i<Sb.GetLength(0);i++)
+            string[,] Arreglo = ISqlStr();
+            for(Int32 i=0;i<Arreglo.GetLength(0);i++)
             {
-                if (Sb[i, 0] == "CieEstado")
+                if (Arreglo[i, 0] == "CieEstado")
                 {
                     // A new row is always created as closed, whatever CieEstado holds. The UPDATE
                     // in Graba then writes the real state.
-                    Sb[i, 1] = "True";
+                    Arreglo[i, 1] = "True";
                     break;
                 }
             }
             // Were is passed with an INSERT and is set by the Werep call that comes just before.
-            Grabado = Cbd.Graba(Sbd.SqlGraba(Tabla, Sb, TipoGrabacion.INSERT.ToString(), Were,true));
+            Cbd.Graba(Sbd.SqlGraba(Tabla, Arreglo, TipoGrabacion.INSERT.ToString(), Were,true));
         }
 
         public DataTable Modulos()
@@ -200,18 +198,18 @@ namespace Departamentos
         private string[,] ISqlStr()
         {
             string[,] Arreglo = new string[,] { };
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             // The row order here has to match what SqlGraba expects. CreaRegistro finds CieEstado
             // by name, not by position.
             Arreglo = new string[,] 
             { 
-                {"CieEmpresa",CieEmpresa.ToString(),Sb.CampoTipo(CieEmpresa.GetType().ToString())},
-                {"CieCliente",CieCliente.ToString(),Sb.CampoTipo(CieCliente.GetType().ToString())},
-                {"CieModulo",CieModulo.ToString(),Sb.CampoTipo(CieModulo.GetType().ToString())},
-                {"CieMes",CieMes.ToString(),Sb.CampoTipo(CieMes.GetType().ToString())},
-                {"CieAño",CieAño.ToString(),Sb.CampoTipo(CieAño.GetType().ToString())},
-                {"CieEstado",CieEstado.ToString(),Sb.CampoTipo(CieEstado.GetType().ToString())},
-                {"CieEsAnual",CieEsAnual.ToString(),Sb.CampoTipo(CieEsAnual.GetType().ToString())}               
+                {"CieEmpresa",CieEmpresa.ToString(),Sub.CampoTipo(CieEmpresa.GetType().ToString())},
+                {"CieCliente",CieCliente.ToString(),Sub.CampoTipo(CieCliente.GetType().ToString())},
+                {"CieModulo",CieModulo.ToString(),Sub.CampoTipo(CieModulo.GetType().ToString())},
+                {"CieMes",CieMes.ToString(),Sub.CampoTipo(CieMes.GetType().ToString())},
+                {"CieAño",CieAño.ToString(),Sub.CampoTipo(CieAño.GetType().ToString())},
+                {"CieEstado",CieEstado.ToString(),Sub.CampoTipo(CieEstado.GetType().ToString())},
+                {"CieEsAnual",CieEsAnual.ToString(),Sub.CampoTipo(CieEsAnual.GetType().ToString())}               
             };
             return Arreglo;
         }

@@ -121,7 +121,6 @@ namespace Departamentos
 
         private string[,] ISqlStr(string Cual)
         {
-            string[,] Col = new string[1, 0];
             Subruti Graba = new Subruti();
 
 
@@ -137,9 +136,7 @@ namespace Departamentos
             Mat[3, 0] = "MensDolar"; Mat[3, 1] = MensDolar.ToString(); Mat[3, 2] = Graba.CampoTipo(MensDolar.GetType().ToString());
             Mat[4, 0] = "MensUtm"; Mat[4, 1] = MensUtm.ToString(); Mat[4, 2] = Graba.CampoTipo(MensUtm.GetType().ToString());
             Mat[5, 0] = "MensIpc"; Mat[5, 1] = MensIpc.ToString(); Mat[5, 2] = Graba.CampoTipo(MensIpc.GetType().ToString());
-            Col = Mat;
-
-            return Col;
+            return Mat;
         }
 
         /// <summary>

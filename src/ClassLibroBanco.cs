@@ -294,7 +294,6 @@ namespace Departamentos
         public DataTable MovConcil(int CartolaNro)
         {
             ClassBaseDatos DB = new ClassBaseDatos();
-            DataSet Ds = new DataSet();
             string Sqlstr = " select * from CompNoConcil";
             StringBuilder Where = new StringBuilder(" where");
             Where.Append(" cbtEmpresa=" + BcEmpresa + " and cbtAño=" + Año + " and cbtCuenta=" + BcCtaContable);
@@ -421,7 +420,6 @@ namespace Departamentos
         }
         private string[,] ISqlStr(string Cual)
         {
-            string[,] ISql = new string[1, 0];
             Subruti Sub = new Subruti();
             string[,] Tipo = new string[11,3]; {
                 Tipo[0, 0] = "BcCliente";
@@ -458,8 +456,7 @@ namespace Departamentos
                 Tipo[10, 1] = BcCtaContable.ToString();
                 Tipo[10, 2] = Sub.CampoTipo(BcCtaContable.GetType().ToString());
             }
-            ISql = Tipo;
-            return ISql;
+            return Tipo;
         }
     }
 }

@@ -74,17 +74,12 @@ namespace Departamentos
         string Tabla = "Transbank";
         string InsUpd = "";
         string Were = "";
-        public ClassTransbank()
-        {
-            ClassBaseDatos Bd = new ClassBaseDatos();
-        }
         public bool Elimina()
         {
             bool retorno = true;
-            Subruti Sb = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             // Filters on both company and branch so only this one branch row is deleted.
-            were(false, true);
+            LlenaWere(false, true);
             ClassBaseDatos Bd = new ClassBaseDatos();
             retorno = Bd.EliminaRegistro(Tabla, Were);
             return retorno;
@@ -92,7 +87,7 @@ namespace Departamentos
         string ExisteRegistro()
         {
             // Devuelve INSERT o UPDATE segun exista o no el registro
-            were(false, true);
+            LlenaWere(false, true);
             ClassBaseDatos Bd = new ClassBaseDatos();
             // The count is taken with the filter still on Were; on the UPDATE path that filter
             // stays in place for the save that follows.
@@ -122,9 +117,9 @@ namespace Departamentos
             // Must run first: it sets InsUpd and Were, which SqlGraba reads below to choose
             // between insert and update.
             ExisteRegistro();
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             ClassBaseDatos Bd = new ClassBaseDatos();
-            retorno = Bd.Graba(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
+            retorno = Bd.Graba(Sub.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             return retorno;
         }
         /// <summary>
@@ -133,7 +128,6 @@ namespace Departamentos
         /// </summary>
         string[,] ISqlStr(string Cual)
         {
-            string[,] Salida = new string[1, 0];
             Subruti S = new Subruti();
             string[,] Vt = new string[10, 3];
             Vt[0, 0] = "TbEmpresa";
@@ -166,25 +160,22 @@ namespace Departamentos
             Vt[9, 0] = "TbCtaClieBole";
             Vt[9, 1] = TbCtaClieBole.ToString();
             Vt[9, 2] = S.CampoTipo(TbCtaClieBole.GetType().ToString());
-            Salida = Vt;
-            return Salida;
+            return Vt;
         }
         /// <summary>
         /// Limpio true clears the filter. Otherwise the filter is on company, and on branch too
         /// when SoloSuc is set. For example, company 3, branch 7 gives " WHERE TbEmpresa=3 AND
         /// TbSucursal=7".
         /// </summary>
-        void were(bool Limpio,bool SoloSuc)
+        void LlenaWere(bool Limpio,bool SoloSuc)
         {
-            ClassBaseDatos Bd = new ClassBaseDatos();
-            System.Text.StringBuilder Sb = new System.Text.StringBuilder();
             if (Limpio)
             {
                 Were = "";
             }
             else
             {
-                Sb = new System.Text.StringBuilder(" WHERE TbEmpresa=" + TbEmpresa);
+                StringBuilder Sb = new StringBuilder(" WHERE TbEmpresa=" + TbEmpresa);
                 if (SoloSuc)
                 {
                     Sb.Append(" AND TbSucursal=" + TbSucursal);
@@ -197,7 +188,7 @@ namespace Departamentos
         /// </summary>
         public void Recupera()
         {
-            were(false, true);
+            LlenaWere(false, true);
             ClassBaseDatos Bd = new ClassBaseDatos();
             DataTable Dt = Bd.TablaConFiltro(Tabla, "SELECT * FROM " + Tabla + Were + " ORDER BY TbSucursal");
             Llenaclase(Dt, 0);
@@ -225,7 +216,7 @@ namespace Departamentos
         /// </summary>
         public DataTable RecuperaSuc()
         {
-            were(false, false);
+            LlenaWere(false, false);
             ClassBaseDatos Bd = new ClassBaseDatos();
             DataTable Dt = Bd.TablaConFiltro(Tabla, "SELECT * FROM " + Tabla + Were + " ORDER BY TbSucursal");
             Dt.Columns.Add("Nombre", typeof(string)).SetOrdinal(1);
@@ -239,7 +230,6 @@ namespace Departamentos
         /// </summary>
         public void Llenaclase(DataTable Dt,int Reg)
         {
-            ClassBaseDatos Bd = new ClassBaseDatos();
             int[] Vt = new int[8];
             if (Dt.Rows.Count > 0)
             {

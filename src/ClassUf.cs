@@ -30,11 +30,11 @@ namespace Departamentos
         public bool Graba()
         {// Funcion para grabar en tabla Uf con campos de la clase
             bool Ok = true;
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             // el comando SQL graba los campos con una matriz generada por ISqlStr()
             ExisteRegistro();
             ClassBaseDatos Bd = new ClassBaseDatos();
-            Ok = Bd.Graba(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
+            Ok = Bd.Graba(Sub.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             return Ok;
         }
         string ExisteRegistro()
@@ -62,15 +62,15 @@ namespace Departamentos
         /// </summary>
         string DevuelveWere()
         {
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             string Wer = "";
             if (ClassParametros.BaseDatosDefecto == TipoBd.SqlServer.ToString())
             {
-                Wer = " WHERE  UfFecha='" + Sb.ConvfechaAno(UfFecha,true) + "'";
+                Wer = " WHERE  UfFecha='" + Sub.ConvfechaAno(UfFecha,true) + "'";
             }
             else if (ClassParametros.BaseDatosDefecto == TipoBd.Access.ToString())
             {
-                Wer = " WHERE  UfFecha=#" + Sb.ConvfechaAno(UfFecha) + "#";
+                Wer = " WHERE  UfFecha=#" + Sub.ConvfechaAno(UfFecha) + "#";
             }
             return Wer;
         }
@@ -78,12 +78,8 @@ namespace Departamentos
         {//Funcion para eliminar un registro basado en la variable Wer
            // variable retorno para confirmar eliminado al Negocio
             bool Ok = true;
-            Subruti Sb = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere();
-            // The built command is not executed; the delete itself runs through EliminaRegistro
-            // using Were.
-            System.Text.StringBuilder CmdSql = new System.Text.StringBuilder(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos Bd = new ClassBaseDatos();
             if (!Bd.EliminaRegistro(Tabla, Were))
             {
@@ -93,13 +89,12 @@ namespace Departamentos
         }
         public DataTable UfDesdeExcel(string Archivo, string Hoja)
         {
-            Subruti Sb = new Subruti();
-            DataTable Dt = Sb.RecuperaHojaExcel(Archivo, Hoja);
+            Subruti Sub = new Subruti();
+            DataTable Dt = Sub.RecuperaHojaExcel(Archivo, Hoja);
             return Dt;
 	     }
         string[,] ISqlStr(string Cual)
         {
-            string[,] Salida = new string[1, 0];
             Subruti S = new Subruti();
             string[,] Vt = new string[2, 3];
             Vt[0, 0] = "UfFecha";
@@ -108,8 +103,7 @@ namespace Departamentos
                Vt[1, 0] = "UfValor";
                Vt[1, 1] = UfValor.ToString();
                Vt[1, 2] = S.CampoTipo(UfValor.GetType().ToString());
-               Salida = Vt;
-            return Salida;
+            return Vt;
         }
         /// <summary>
         /// Returns a fixed grid of 31 day rows by 12 month columns for the year, with zeros
@@ -118,8 +112,7 @@ namespace Departamentos
         /// </summary>
         public DataTable RecupAño(string Año)
         {
-            string S="";
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             ClassBaseDatos Bd = new ClassBaseDatos();
             DataRow Dr;
             DataTable Dt = new DataTable();
@@ -127,7 +120,7 @@ namespace Departamentos
             Dt.Columns.Add("Dia", typeof(int));
             for (int Mes = 1; Mes <= 12;Mes++ )
             {
-                Dt.Columns.Add("Mes" + Sb.mesp(Mes), typeof(double));
+                Dt.Columns.Add("Mes" + Sub.mesp(Mes), typeof(double));
             }
             for (int I = 1; I <= 31;I++ )
             {
@@ -136,11 +129,11 @@ namespace Departamentos
                 Dr["Dia"] = I;
                 for (int Mes = 1; Mes <= 12; Mes++)
                 {
-                    Dr["Mes" + Sb.mesp(Mes)] = 0;
+                    Dr["Mes" + Sub.mesp(Mes)] = 0;
                 }
                 Dt.Rows.Add(Dr);
             }
-            System.Text.StringBuilder CmdSql = new System.Text.StringBuilder("Select * from "+Tabla);
+            StringBuilder CmdSql = new StringBuilder("Select * from "+Tabla);
             DataTable Dt1 = new DataTable();
             DataRow[] Dr1;
             // Throws if Año is not an integer. The year() filter is in SQL that both database
@@ -151,15 +144,13 @@ namespace Departamentos
             Dd=DateTime.MinValue;
             for (int I = 0; I < Dt1.Rows.Count; I++)
             {
-                S = Dt1.Rows[I]["UfFecha"].ToString();
                 Dd = Convert.ToDateTime(Dt1.Rows[I]["UfFecha"].ToString());
                 string Rx="Dia="+Dd.Day.ToString();
                 // Every day row is unique, so Dr1[0] is the only match for that day.
                 Dr1=Dt.Select(Rx);
                 if (Dr1.Length >0 )
                 {
-                    S = Dt1.Rows[I]["UfValor"].ToString();
-                    Dr1[0]["Mes" + Sb.mesp(Dd.Month)] = Convert.ToDouble(Dt1.Rows[I]["UfValor"].ToString());
+                    Dr1[0]["Mes" + Sub.mesp(Dd.Month)] = Convert.ToDouble(Dt1.Rows[I]["UfValor"].ToString());
                 }
             }
             return Dt;
@@ -171,17 +162,17 @@ namespace Departamentos
         public double Devuelve(string Fecha)
         {
             ClassBaseDatos Bd = new ClassBaseDatos();
-            Subruti Sb= new Subruti();
+            Subruti Sub= new Subruti();
             Double Salida = 0;
-            System.Text.StringBuilder CmdSql = new System.Text.StringBuilder("select UfValor from " + Tabla + " where " +
+            StringBuilder CmdSql = new StringBuilder("select UfValor from " + Tabla + " where " +
                                  "  UfFecha=");
             if (ClassParametros.BaseDatosDefecto == TipoBd.SqlServer.ToString())
             {
-                CmdSql.Append( ("'" + Sb.ConvfechaAno(Convert.ToDateTime(Fecha), true) + "'")); 
+                CmdSql.Append( ("'" + Sub.ConvfechaAno(Convert.ToDateTime(Fecha), true) + "'")); 
             }
             else if (ClassParametros.BaseDatosDefecto == TipoBd.Access.ToString())
             {
-                CmdSql.Append(" #" + Sb.ConvfechaAno(Convert.ToDateTime(Fecha)) + "#");
+                CmdSql.Append(" #" + Sub.ConvfechaAno(Convert.ToDateTime(Fecha)) + "#");
             }
             DataTable Dt = Bd.TablaConFiltro(Tabla, CmdSql.ToString());
             if (Dt.Rows.Count > 0)
@@ -197,19 +188,19 @@ namespace Departamentos
         public DataTable Devuelve(string Fecha,string Fechah)
         {
             DateTime[] Fch = new DateTime[2] { Convert.ToDateTime(Fecha), Convert.ToDateTime(Fechah)};
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             ClassBaseDatos Bd = new ClassBaseDatos();
-            System.Text.StringBuilder CmdSql = new System.Text.StringBuilder("select * from " + Tabla + " where " +
+            StringBuilder CmdSql = new StringBuilder("select * from " + Tabla + " where " +
             "  UfFecha>=");
             if (ClassParametros.BaseDatosDefecto == TipoBd.SqlServer.ToString())
             {
-                CmdSql.Append("'" + Sb.ConvfechaAno(Fch[0]) + "'");
-                CmdSql.Append(" and  UfFecha <='" + Sb.ConvfechaAno(Fch[1],true) + "'");
+                CmdSql.Append("'" + Sub.ConvfechaAno(Fch[0]) + "'");
+                CmdSql.Append(" and  UfFecha <='" + Sub.ConvfechaAno(Fch[1],true) + "'");
             }
             else if (ClassParametros.BaseDatosDefecto == TipoBd.Access.ToString())
             {
-                CmdSql.Append("#" + Sb.ConvfechaAno(Fch[0]) + "#");
-                CmdSql.Append(" and  UfFecha <=#" + Sb.ConvfechaAno(Fch[1]) + "#");
+                CmdSql.Append("#" + Sub.ConvfechaAno(Fch[0]) + "#");
+                CmdSql.Append(" and  UfFecha <=#" + Sub.ConvfechaAno(Fch[1]) + "#");
             }
             CmdSql.Append(" order by UfFecha");
             DataTable Dt = Bd.TablaConFiltro(Tabla, CmdSql.ToString());
