@@ -210,7 +210,6 @@ namespace Departamentos
         /// </summary>
         private string DevuelveWere(bool NroCoti)
         {
-            Subruti subr = new Subruti();
             StringBuilder strb = new StringBuilder(" WHERE "+ " CotNumero = "+CotNumero );
 
             if (!NroCoti)
@@ -220,16 +219,13 @@ namespace Departamentos
             return strb.ToString();
         }
         /// <summary>
-        /// The SQL string built here is not executed. The actual delete goes through
-        /// EliminaRegistro with Were.
+        /// The delete goes through EliminaRegistro with Were.
         /// </summary>
         public bool Elimina(bool cotiz)
         {
             bool RetVal = true;
-            Subruti subr = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere(cotiz);
-            StringBuilder strb = new StringBuilder(subr.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos cbd = new ClassBaseDatos();
             if (!cbd.EliminaRegistro(Tabla,Were ) )
             {
@@ -244,7 +240,6 @@ namespace Departamentos
         /// </summary>
         private string[,] ISqlStr(string Cual)
         {
-            string[,] ArrayCampos = new string[1, 0];
             Subruti subr = new Subruti();
             string[,] Campos = new string[8, 3];
             Campos[0, 0] = "Cliente";
@@ -273,8 +268,7 @@ namespace Departamentos
             Campos[7, 1] = Usuario.ToString();
             Campos[7, 2] = subr.CampoTipo(Usuario.GetType().ToString());
 
-            ArrayCampos = Campos;
-            return ArrayCampos;
+            return Campos;
         }
         private static string SqlTexto(string valor)
         {

@@ -187,7 +187,6 @@ namespace Departamentos
         /// </summary>
         private string DevuelveWere(string Cual)
         {
-            Subruti subr = new Subruti();
             StringBuilder strb = new StringBuilder();
             switch (Cual)
             {
@@ -289,16 +288,13 @@ namespace Departamentos
             return InsUpd;
         }
         /// <summary>
-        /// Removes exactly one instalment, the one identified by the current key. The SqlGraba
-        /// string built below is never executed.
+        /// Removes exactly one instalment, the one identified by the current key.
         /// </summary>
         public bool Elimina()
         {
             bool RetVal = true;
-            Subruti subr = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere(CualCuota.Una.ToString());
-            StringBuilder strb = new StringBuilder(subr.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos cbd = new ClassBaseDatos();
             if (!cbd.EliminaRegistro(Tabla, Were))
             {
@@ -308,7 +304,6 @@ namespace Departamentos
         }
         private string[,] ISqlStr(string Cual)
         {
-            string[,] ArrayCampos = new string[1, 0];
             Subruti subr = new Subruti();
             // The write has 17 columns. Dates are stored through DateTime.ToString, so they follow
             // the current culture's format.
@@ -364,44 +359,40 @@ namespace Departamentos
             Campos[16, 0] = "CuValorPesoPago";
             Campos[16, 1] = CuValorPesoPago.ToString();
             Campos[16, 2] = subr.CampoTipo(CuValorPesoPago.GetType().ToString());
-            ArrayCampos = Campos;
-            return ArrayCampos;
+            return Campos;
         }
         /// <summary>
-        /// Sums CuValorUf over Dtp. Values that fail to parse count as 0. Aux is the same array as
-        /// Totcu, so the running sum in Aux[0] is what gets returned. For example, 100.5 and 200
-        /// give 300.5. When Dtp is null, the result is 0.
+        /// Sums CuValorUf over Dtp. Values that fail to parse count as 0. For example, 100.5 and
+        /// 200 give 300.5. When Dtp is null, the result is 0.
         /// </summary>
         public double TotCuotasuf()
         {
             double[] Totcu = new double[2];
-            double[] Aux = Totcu;
             if (Dtp != null)
             {
                 for (int x = 0; x < Dtp.Rows.Count; x++)
                 {
-                    Aux[1] = 0;
-                    double.TryParse(Dtp.Rows[x]["CuValorUf"].ToString(), out Aux[1]);
-                    Aux[0] = Aux[0] + Aux[1];
+                    Totcu[1] = 0;
+                    double.TryParse(Dtp.Rows[x]["CuValorUf"].ToString(), out Totcu[1]);
+                    Totcu[0] = Totcu[0] + Totcu[1];
                 }
             }
             return Totcu[0];
         }
         /// <summary>
-        /// Integer sum of CuValorPeso in pesos, using the same aliasing as TotCuotasuf. Values that
-        /// fail to parse count as 0. For example, 1500000 and 2500000 give 4000000.
+        /// Integer sum of CuValorPeso in pesos. Values that fail to parse count as 0. For example,
+        /// 1500000 and 2500000 give 4000000.
         /// </summary>
         public long TotCuotasPesos()
         {
             long[] Totcu = new long[2];
-            long[] Aux = Totcu;
             if (Dtp != null)
             {
                 for (int x = 0; x < Dtp.Rows.Count; x++)
                 {
-                    Aux[1] = 0;
-                    long.TryParse(Dtp.Rows[x]["CuValorPeso"].ToString(), out Aux[1]);
-                    Aux[0] = Aux[0] + Aux[1];
+                    Totcu[1] = 0;
+                    long.TryParse(Dtp.Rows[x]["CuValorPeso"].ToString(), out Totcu[1]);
+                    Totcu[0] = Totcu[0] + Totcu[1];
                 }
             }
             return Totcu[0];

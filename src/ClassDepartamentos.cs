@@ -316,7 +316,6 @@ namespace Departamentos
         /// </summary>
         private string DevuelveWere()
         {
-            Subruti Comun = new Subruti();
             return  " WHERE  DpEdificio='" + SqlTexto(DpEdificio)+"' and DpTipo="+DpTipo.ToString()+" and DpNumero='"+SqlTexto(DpNumero)+"'";
 
         }
@@ -336,11 +335,9 @@ namespace Departamentos
         public bool Elimina()
         {
             bool Devuelve = true;
-            Subruti Comun = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere();
 
-            StringBuilder Sql = new StringBuilder(Comun.SqlGraba(Tabla, this.ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos Obj = new ClassBaseDatos();
             if (!Obj.EliminaRegistro(Tabla, Were))
             { Devuelve = false; }
@@ -349,7 +346,6 @@ namespace Departamentos
 
         private string[,] ISqlStr(string Cual)
         {
-            string[,] Col = new string[1, 0];
             Subruti Graba = new Subruti();
 
 
@@ -372,9 +368,7 @@ namespace Departamentos
             Mat[12, 0] = "DpComprador"; Mat[12, 1] = DpComprador.ToString(); Mat[12, 2] = Graba.CampoTipo(DpComprador.GetType().ToString());
             Mat[13, 0] = "DpPrecio"; Mat[13, 1] = DpPrecio.ToString(); Mat[13, 2] = Graba.CampoTipo(DpPrecio.GetType().ToString());
             Mat[14, 0] = "DpSuperficie"; Mat[14, 1] = DpSuperficie.ToString(); Mat[14, 2] = Graba.CampoTipo(DpSuperficie.GetType().ToString());
-            Col = Mat;
-
-            return Col;
+            return Mat;
         }
 
         /// <summary>

@@ -115,7 +115,6 @@ namespace Departamentos
         }
         private string DevuelveWere()
         {
-            Subruti Comun = new Subruti();
             // Quotes in the code are doubled so the text literal stays valid SQL.
             return " WHERE  EdCodigo='" + (EdCodigo == null ? null : EdCodigo.Replace("'", "''")) + "'";
 
@@ -128,11 +127,9 @@ namespace Departamentos
         public bool Elimina()
         {
             bool Devuelve = true;
-            Subruti Comun = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere();
 
-            StringBuilder Sql = new StringBuilder(Comun.SqlGraba(Tabla, this.ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos Obj = new ClassBaseDatos();
             if (!Obj.EliminaRegistro(Tabla, Were))
             { Devuelve = false; }
@@ -140,7 +137,6 @@ namespace Departamentos
         }
         private string[,] ISqlStr(string Cual)
         {
-            string[,] Col = new string[1, 0];
             Subruti Graba = new Subruti();
 
 
@@ -159,9 +155,7 @@ namespace Departamentos
             Mat[8, 0] = "EdContructora"; Mat[8, 1] = EdContructora.ToString(); Mat[8, 2] = Graba.CampoTipo(EdContructora.GetType().ToString());
             Mat[9, 0] = "EdPisos"; Mat[9, 1] = EdPisos.ToString(); Mat[9, 2] = Graba.CampoTipo(EdPisos.GetType().ToString());
             Mat[10, 0] = "EdAscensores"; Mat[10, 1] = EdAscensores.ToString(); Mat[10, 2] = Graba.CampoTipo(EdAscensores.GetType().ToString());
-            Col = Mat;
-
-            return Col;
+            return Mat;
         }
         /// <summary>
         /// ExisteRegistro has to run before SqlGraba, because it sets InsUpd and Were.

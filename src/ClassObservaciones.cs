@@ -62,10 +62,8 @@ namespace Departamentos
         public bool Elimina()
         {
             bool Ok = true;
-            Subruti Sub = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere();
-            StringBuilder SqlStr = new StringBuilder(Sub.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos DB = new ClassBaseDatos();
             if (!DB.EliminaRegistro(Tabla, Were))
             {
@@ -99,7 +97,6 @@ namespace Departamentos
         }
         private string[,] ISqlStr(string Cual)
         {
-            string[,] ISql = new string[1, 0];
             Subruti Sub = new Subruti();
             string[,] Tipo = new string[6, 3]; {
                 Tipo[0, 0] = "PrEdificio";
@@ -121,8 +118,7 @@ namespace Departamentos
                 Tipo[5, 1] = Usuario.ToString();
                 Tipo[5, 2] = Sub.CampoTipo(Usuario.GetType().ToString());
             }
-            ISql = Tipo;
-            return ISql;
+            return Tipo;
         }
         public void LlenaClase(DataTable Dt)
         {

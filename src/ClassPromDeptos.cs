@@ -19,11 +19,6 @@ namespace Departamentos
     {
 
         /// <summary>
-        /// Unused; the "uno" key is always chosen explicitly through DevuelveWere.
-        /// </summary>
-        string Cualwere = ClassPromDeptos.wr.uno.ToString();
-
-        /// <summary>
         /// The enum member names are matched as strings in DevuelveWere, so renaming one silently
         /// yields a bare " where " clause.
         /// </summary>
@@ -218,14 +213,9 @@ namespace Departamentos
         public bool Elimina()
         {
             bool Sw = true;
-            Subruti susr = new Subruti();
 
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere(ClassPromDeptos.wr.uno.ToString());
-
-
-            StringBuilder cQuery = new StringBuilder(susr.SqlGraba
-                    (Tabla, ISqlStr(Tabla), InsUpd, Were, true));
 
             ClassBaseDatos clbd = new ClassBaseDatos();
 
@@ -244,7 +234,6 @@ namespace Departamentos
         /// </summary>
         string[,] ISqlStr(string Cual)
         {
-            string[,] cSql = new string[1, 0];
             Subruti susr = new Subruti();
 
             string[,] Sql = new string[6, 3] {
@@ -262,9 +251,7 @@ namespace Departamentos
                   susr.CampoTipo(PrComprador.GetType().ToString())}
                                };
 
-            cSql = Sql;
-
-            return cSql;
+            return Sql;
         }
 
 

@@ -292,8 +292,7 @@ namespace Departamentos
         /// </summary>
         string DevuelveWere()
         {
-            Subruti susr = new Subruti();
-            return " WHERE  PrEdificio='" + Escapa(PrEdificio) + "' and PrNro='" + Escapa(PrNro.ToString()) + "'";
+            return " WHERE  PrEdificio='" + Escapa(PrEdificio) + "' and PrNro='" + Escapa(PrNro) + "'";
 
         }
 
@@ -305,14 +304,9 @@ namespace Departamentos
         public bool Elimina()
         {
             bool Sw = true;
-            Subruti susr = new Subruti();
 
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere();
-
-
-            StringBuilder cQuery = new StringBuilder(susr.SqlGraba
-                    (Tabla, ISqlStr(Tabla), InsUpd, Were, true));
 
             ClassBaseDatos clbd = new ClassBaseDatos();
 
@@ -331,7 +325,6 @@ namespace Departamentos
         /// </summary>
         string[,] ISqlStr(string Cual)
         {
-            string[,] cSql = new string[1, 0];
             Subruti susr = new Subruti();
 
             string[,] Sql = new string[31, 3] {
@@ -399,9 +392,7 @@ namespace Departamentos
                   susr.CampoTipo(PrEscAño.GetType().ToString())},
                 };
 
-            cSql = Sql;
-
-            return cSql;
+            return Sql;
         }
 
         /// <summary>
@@ -410,7 +401,6 @@ namespace Departamentos
         /// </summary>
         string[,] ISqlEscrit(string Cual)
         {
-            string[,] cSql = new string[1, 0];
             Subruti susr = new Subruti();
 
             string[,] Sql = new string[9, 3] {
@@ -434,9 +424,7 @@ namespace Departamentos
                   susr.CampoTipo(PrEscAño.GetType().ToString())},
                 };
 
-            cSql = Sql;
-
-            return cSql;
+            return Sql;
         }
 
 

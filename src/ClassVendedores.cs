@@ -132,7 +132,7 @@ namespace Departamentos
         string Tabla = "Vendedor";
         #endregion
         #region "GET Datatables"
-        System.Data.DataTable Dtu,Dtt;
+        DataTable Dtu,Dtt;
         public DataTable Dtu_
         {
             get { return Dtu; }
@@ -147,7 +147,6 @@ namespace Departamentos
         #region "Metodos"
         string DevuelveWere()
         {
-            Subruti Sb = new Subruti();
             // Because Rut is an int, the value goes in without quotes. A Rut of 0 still builds a
             // valid filter that matches a row with Rut 0.
             string Wer = " WHERE  Rut=" + Rut;
@@ -157,12 +156,8 @@ namespace Departamentos
         {//Funcion para eliminar un registro basado en la variable Wer
             //variable retorno para confirmar eliminado al Negocio
             bool Ok = true;
-            Subruti Sb = new Subruti();
             InsUpd = TipoGrabacion.DELETE.ToString();
             Were = DevuelveWere();
-            // This command is built and then discarded; the delete actually runs through
-            // EliminaRegistro with Were.
-            System.Text.StringBuilder CmdSql = new System.Text.StringBuilder(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             ClassBaseDatos Bd = new ClassBaseDatos();
             if (!Bd.EliminaRegistro(Tabla, Were))
             {
@@ -191,11 +186,11 @@ namespace Departamentos
         public bool Graba()
         {// Funcion para grabar en tabla Vendedor con campos de la clase
             bool Ok = true;
-            Subruti Sb = new Subruti();
+            Subruti Sub = new Subruti();
             // el comando SQL graba los campos con una matriz generada por ISqlStr()
             ExisteRegistro();
             ClassBaseDatos Bd = new ClassBaseDatos();
-            Ok = Bd.Graba(Sb.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
+            Ok = Bd.Graba(Sub.SqlGraba(Tabla, ISqlStr(Tabla), InsUpd, Were, true));
             return Ok;
         }
         /// <summary>
@@ -206,7 +201,6 @@ namespace Departamentos
         {
             // Devuelve la matriz de campos
             Subruti S = new Subruti();
-            string[,] Salida = new string[1, 0];
             string[,] Vt = new string[19, 3];
                 Vt[0, 0] = "PerCliente";
                 Vt[0, 1] = PerCliente.ToString();
@@ -267,8 +261,7 @@ namespace Departamentos
                 Vt[18, 0] = "PorcComis";
                 Vt[18, 1] = PorcComis.ToString();
                 Vt[18, 2] = S.CampoTipo(PorcComis.GetType().ToString());
-            Salida = Vt;
-            return Salida;
+            return Vt;
         }
         /// <summary>
         /// Loads the first row only, and Rut is not read from it. A null FNacim, Sexo or PorcComis makes the Convert calls throw.
