@@ -165,7 +165,6 @@ namespace Departamentos
         /// </summary>
         private string[,] ISqlStr(string Cual)
         {
-            string[,] ArrayCampos = new string[1, 0];
             Subruti subr = new Subruti();
             string[,] Campos = new string[10, 3];
             Campos[0, 0] = "ConRut";
@@ -198,8 +197,7 @@ namespace Departamentos
             Campos[9, 0] = "ConCelular2";
             Campos[9, 1] = ConCelular2.ToString();
             Campos[9, 2] = subr.CampoTipo(ConCelular2.GetType().ToString());
-            ArrayCampos = Campos;
-            return ArrayCampos;
+            return Campos;
         }
         public DataTable RecuperaContactos()
         {
@@ -255,10 +253,9 @@ namespace Departamentos
             // This recomputes Were from the current name and rut, so the row that gets deleted
             // is the one those fields identify now.
             ExisteRegistro();
-            if (Were.ToString().Trim().Length > 2)
+            if (Were.Trim().Length > 2)
             {
                 string Tabla = "Contactos";
-                Subruti subr = new Subruti();
                 ClassBaseDatos cbd = new ClassBaseDatos();
                 RetVal = cbd.EliminaRegistro(Tabla, Were);
                 if (RetVal)

@@ -85,12 +85,12 @@ namespace Departamentos
                         // is uppercased, so the match depends on how case is stored in these
                         // columns.
                         Linea_Filtro = "MAEPRAS+MAEPAPE+MAEPAPM LIKE '%" + Filtro + "%' ";
-                        Dtv.RowFilter = "MAEPRAS+MAEPAPE+MAEPAPM LIKE '%" + Filtro + "%' ";
+                        Dtv.RowFilter = Linea_Filtro;
                         }
                     else
                         {
                         Linea_Filtro = "CNombreRs+CApPaterno+CApMaterno LIKE '%" + Filtro + "%' ";
-                        Dtv.RowFilter = "CNombreRs+CApPaterno+CApMaterno LIKE '%" + Filtro + "%' ";
+                        Dtv.RowFilter = Linea_Filtro;
                         }
                    }
                 else
@@ -203,7 +203,7 @@ namespace Departamentos
                 }
             }
 
-        private void FormAyudaCliente_Load(object sender, EventArgs e)
+        private void FormAyudaClieProveed_Load(object sender, EventArgs e)
             {
             this.Cursor = Cursors.WaitCursor;
             Source = new BindingSource();
@@ -329,7 +329,7 @@ namespace Departamentos
             this.Controls.Add(this.panel1);
             this.Name = "FormAyudaClieProveed";
             this.Text = "Ayuda Departamentos";
-            this.Load += new EventHandler(this.FormAyudaCliente_Load);
+            this.Load += new EventHandler(this.FormAyudaClieProveed_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -13,9 +13,8 @@ namespace Departamentos
     /// </summary>
     public class FormAyudaDeptos : Form
         {
-        private string CualBusca = CualFiltro.Nombre.ToString();
         private DataView Dtv;
-        private ClassDepartamentos Clientes = new ClassDepartamentos();
+        private ClassDepartamentos Deptos = new ClassDepartamentos();
         private BindingSource Source;
         private DataTable Dtt = new DataTable();
         private string Edif = "";
@@ -43,16 +42,15 @@ namespace Departamentos
         /// Handler wired to TexEdif, which is read-only, so keystrokes there still trigger a
         /// refresh.
         /// </summary>
-        private void texRut_KeyPress(object sender, KeyPressEventArgs e)
+        private void TexEdif_KeyPress(object sender, KeyPressEventArgs e)
             {
-            CualBusca = CualFiltro.Rut.ToString();
             // KeyPress fires before the typed character reaches Text, so it is appended by hand; a
             // backspace is appended as a control character, not removed.
             string Filtro = TexEdif.Text.Trim() + e.KeyChar.ToString();
-            MuestraClientes(Filtro);
+            MuestraDeptos(Filtro);
             }
 
-        private void MuestraClientes(string Filtro)
+        private void MuestraDeptos(string Filtro)
             {
             this.Cursor = Cursors.WaitCursor;
             Subruti subruti = new Subruti();
@@ -74,7 +72,7 @@ namespace Departamentos
                 Filtro = Regex.Replace(Filtro.Replace("'", "''"), @"[\[\]*%]", "[$0]");
                 // Matches the text anywhere in the unit number: "A1" finds "A10" and "BA1".
                 Linea_Filtro = "DpNumero LIKE '%" + Filtro + "%' ";
-                Dtv.RowFilter = "DpNumero LIKE '%" + Filtro + "%' ";
+                Dtv.RowFilter = Linea_Filtro;
                 Source.Filter = Linea_Filtro;
                 dataGridView1.DataSource = Source;
                 }
@@ -101,13 +99,12 @@ namespace Departamentos
 
         private void texNombre_KeyPress(object sender, KeyPressEventArgs e)
             {
-            CualBusca = CualFiltro.Nombre.ToString();
             string Filtro = new Subruti().TextoTrasTecla(texNombre.Text, e.KeyChar);
             CultureInfo MiCultura = new CultureInfo("es-CL", false);
             TextInfo Proceso = MiCultura.TextInfo;
             // Uppercased with Chilean culture rules before filtering.
             Filtro = Proceso.ToUpper(Filtro);
-            MuestraClientes(Filtro);
+            MuestraDeptos(Filtro);
             }
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -127,19 +124,19 @@ namespace Departamentos
                 }
             }
 
-        private void FormAyudaCliente_Load(object sender, EventArgs e)
+        private void FormAyudaDeptos_Load(object sender, EventArgs e)
             {
             this.Cursor = Cursors.WaitCursor;
             Source = new BindingSource();
             // Table loads here, not in the constructor, so Edif and Tip are already set.
-            Dtt = Clientes.RecuperaTabla(Edif, Tip);
+            Dtt = Deptos.RecuperaTabla(Edif, Tip);
             Source.DataSource = Dtt;
             Dtv = new DataView(Dtt) ;
             TexEdif.Text = Edif;
             TexTipo.Text = Tip;
             texNombre.Focus();
             // Empty filter shows every row of the loaded table.
-            MuestraClientes("");
+            MuestraDeptos("");
             this.Cursor = Cursors.Default;
             }
 
@@ -249,7 +246,7 @@ namespace Departamentos
             this.TexEdif.ReadOnly = true;
             this.TexEdif.Size = new Size(78, 21);
             this.TexEdif.TabIndex = 1;
-            this.TexEdif.KeyPress += new KeyPressEventHandler(this.texRut_KeyPress);
+            this.TexEdif.KeyPress += new KeyPressEventHandler(this.TexEdif_KeyPress);
             // 
             // label1
             // 
@@ -268,7 +265,7 @@ namespace Departamentos
             this.Controls.Add(this.panel1);
             this.Name = "FormAyudaDeptos";
             this.Text = "Ayuda Departamentos";
-            this.Load += new EventHandler(this.FormAyudaCliente_Load);
+            this.Load += new EventHandler(this.FormAyudaDeptos_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

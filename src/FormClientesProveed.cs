@@ -799,7 +799,7 @@ namespace Departamentos
       this.btnBuscar.TabIndex = 50;
       this.btnBuscar.Text = "Buscar";
       this.btnBuscar.UseVisualStyleBackColor = true;
-      this.btnBuscar.Click += new System.EventHandler(this.btnBuscar_Click_2);
+      this.btnBuscar.Click += new System.EventHandler(this.btnBuscar_Click);
       // 
       // tabSucursales
       // 
@@ -1517,7 +1517,7 @@ namespace Departamentos
       this.dataGridContactos.RowHeadersVisible = false;
       this.dataGridContactos.Size = new System.Drawing.Size(767, 190);
       this.dataGridContactos.TabIndex = 1;
-      this.dataGridContactos.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridContactos_CellClick_1);
+      this.dataGridContactos.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridContactos_CellClick);
       // 
       // panel3
       // 
@@ -1590,7 +1590,7 @@ namespace Departamentos
       this.btnContGrabar.TabIndex = 8;
       this.btnContGrabar.Text = "Grabar";
       this.btnContGrabar.UseVisualStyleBackColor = true;
-      this.btnContGrabar.Click += new System.EventHandler(this.btnContGrabar_Click_1);
+      this.btnContGrabar.Click += new System.EventHandler(this.btnContGrabar_Click);
       // 
       // label34
       // 
@@ -1794,7 +1794,7 @@ namespace Departamentos
       this.Controls.Add(this.btnGrabar);
       this.Name = "FormClientesProveed";
       this.Text = "Mantención de Clientes/Proveedores";
-      this.Load += new System.EventHandler(this.FormClientes_Load);
+      this.Load += new System.EventHandler(this.FormClientesProveed_Load);
       ((System.ComponentModel.ISupportInitialize)(this.dataGridMedidores)).EndInit();
       this.tabControl1.ResumeLayout(false);
       this.tabCliente.ResumeLayout(false);
@@ -2071,7 +2071,6 @@ namespace Departamentos
 
     private void texRut_KeyPress(object sender, KeyPressEventArgs e)
     {
-      Subruti subruti = new Subruti();
       if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\r')
       {
         if (e.KeyChar == '\r')
@@ -2127,7 +2126,7 @@ namespace Departamentos
     /// All lookup combos are filled once, when the form loads. The month and year passed are the
     /// ones taken when the form was created.
     /// </summary>
-    private void FormClientes_Load(object sender, EventArgs e)
+    private void FormClientesProveed_Load(object sender, EventArgs e)
     {
       ClassBaseDatos Bd = new ClassBaseDatos();
       Bd.LlenaCombo(ref comboCiudad, Tablas.Ciudad.ToString(), MesC, AñoC);
@@ -2252,12 +2251,6 @@ namespace Departamentos
       }
     }
 
-    private void btnContGrabar_Click(object sender, EventArgs e)
-    {
-      if (Contactos.Graba()) LimpiaYLlenaContactos(true);
-
-    }
-
     private void texCodigo_Leave(object sender, EventArgs e)
     {
       Clientes.C_CRut=Convert.ToInt32(texRut.Text);
@@ -2346,8 +2339,6 @@ namespace Departamentos
             texSucNumero.Text = "";
             texSucOficina.Text = "";
             comboSucComuna.SelectedIndex = 0;
-            comboSucComuna.SelectedIndex = 0;
-            comboSucCiudad.SelectedIndex = 0;
             comboSucCiudad.SelectedIndex = 0;
             texSucEncargado.Text = "";
             texSucTelef1.Text = "";
@@ -2387,12 +2378,6 @@ namespace Departamentos
             Contactos.RecuperaContactos();
             dataGridContactos.DataSource = Contactos.C_DtContactos;
         }
-    }
-
-    private void dataGridContactos_CellClick(object sender, DataGridViewCellEventArgs e)
-    {
-        Contactos.C_ConNombre = dataGridContactos.Rows[e.RowIndex].Cells["ConNombre"].Value.ToString();
-        Contactos.RecuperaContacto();
     }
 
     /// <summary>
@@ -2451,7 +2436,7 @@ namespace Departamentos
     
     }
 
-    private void FormConfiguracion_Paint(object sender, PaintEventArgs e)
+    private void FormClientesProveed_Paint(object sender, PaintEventArgs e)
     {
         Graphics T = CreateGraphics();
         Rectangle Dev = new Rectangle(0, 0, this.Size.Width, this.Size.Height);
@@ -2469,10 +2454,9 @@ namespace Departamentos
 
     }
 
-    private void btnBuscar_Click(object sender, EventArgs e)
+    private void comboCiudad_Leave(object sender, EventArgs e)
     {
-      FormAyudaClieProveed Ayuda = new FormAyudaClieProveed(false);
-      Ayuda.Show(this);
+        label19.Text = comboCiudad.SelectedValue.ToString();
     }
 
     /// <summary>
@@ -2480,20 +2464,7 @@ namespace Departamentos
     /// </summary>
     /// <param name="sender">The source of the event.</param>
     /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-    private void btnBuscar_Click_1(object sender, EventArgs e)
-    {
-      FormAyudaClieProveed Ayuda = new FormAyudaClieProveed(false);
-      Ayuda.Show(this);
-    }
-
-   
-
-    private void comboCiudad_Leave(object sender, EventArgs e)
-    {
-        label19.Text = comboCiudad.SelectedValue.ToString();
-    }
-
-    private void btnBuscar_Click_2(object sender, EventArgs e)
+    private void btnBuscar_Click(object sender, EventArgs e)
     {
         FormAyudaClieProveed Ayuda = new FormAyudaClieProveed(false);
         Ayuda.Show(this);
@@ -2577,7 +2548,7 @@ namespace Departamentos
     /// After saving, the list is fetched again before rebinding, so the grid includes the new
     /// contact.
     /// </summary>
-    private void btnContGrabar_Click_1(object sender, EventArgs e)
+    private void btnContGrabar_Click(object sender, EventArgs e)
     {
         LlenaClase("Contacto");
         if (Contactos.Graba()) 
@@ -2610,7 +2581,7 @@ namespace Departamentos
     /// Contacts are looked up by client number and contact name, so two contacts with the same name
     /// under one client cannot be told apart here.
     /// </summary>
-    private void dataGridContactos_CellClick_1(object sender, DataGridViewCellEventArgs e)
+    private void dataGridContactos_CellClick(object sender, DataGridViewCellEventArgs e)
     {
         if (e.RowIndex >= 0)
         {
@@ -2641,11 +2612,6 @@ namespace Departamentos
       comboSucComuna.DataSource = DtCiudad;
       comboSucComuna.DisplayMember = "Nombre";
       comboSucComuna.ValueMember = "Comuna";
-    }
-
-    private void btnCopiaClie_Click_1(object sender, EventArgs e)
-    {
-
     }
 
     private void btnGrabar_Validating(object sender, CancelEventArgs e)

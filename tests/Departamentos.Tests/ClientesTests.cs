@@ -217,7 +217,7 @@ namespace Departamentos.Tests
                 }
                 DataGridView Grilla = C<DataGridView>(F, "dataGridContactos");
                 Assert.Equal(2, Grilla.Rows.Count);
-                Entorno.Invoca(F, "dataGridContactos_CellClick_1", Grilla, new DataGridViewCellEventArgs(0, 0));
+                Entorno.Invoca(F, "dataGridContactos_CellClick", Grilla, new DataGridViewCellEventArgs(0, 0));
                 Assert.Equal("Compras", C<TextBox>(F, "texContCargo").Text.Trim());
                 Assert.Equal("S2", Sucursal.SelectedValue);
                 C<TextBox>(F, "texContCargo").Text = "Gerente";
@@ -227,7 +227,7 @@ namespace Departamentos.Tests
 
                 // With the boxes empty after a save, Eliminar deletes nothing.
                 Assert.Empty(Entorno.Mensajes(() => Clic(F, "btnContEliminar")));
-                Entorno.Invoca(F, "dataGridContactos_CellClick_1", Grilla, new DataGridViewCellEventArgs(0, 1));
+                Entorno.Invoca(F, "dataGridContactos_CellClick", Grilla, new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal(new[] { "registro eliminado" }, Entorno.Mensajes(() => Clic(F, "btnContEliminar")));
                 Assert.Single(Grilla.Rows);
                 DataTable Quedan = new ClassBaseDatos().TablaConFiltro("Contactos", "SELECT * FROM Contactos");
@@ -251,7 +251,7 @@ namespace Departamentos.Tests
                 C<TextBox>(F, "texContNombre").Text = "Ana";
                 C<TextBox>(F, "texContCargo").Text = "Compras";
                 Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnContGrabar")));
-                Entorno.Invoca(F, "dataGridContactos_CellClick_1", C<DataGridView>(F, "dataGridContactos"), new DataGridViewCellEventArgs(0, 0));
+                Entorno.Invoca(F, "dataGridContactos_CellClick", C<DataGridView>(F, "dataGridContactos"), new DataGridViewCellEventArgs(0, 0));
                 C<TextBox>(F, "texContCargo").Text = "Gerente";
                 Assert.Equal(new[] { "Grabación exitosa" }, Entorno.Mensajes(() => Clic(F, "btnContGrabar")));
                 DataTable Dt = new ClassBaseDatos().TablaConFiltro("Contactos", "SELECT * FROM Contactos");
